@@ -99,7 +99,7 @@ namespace EasyMit
 			// 0 (縦) or 1 (横).
 			bool bStandard = true;
 
-			if( m_EnvInfo.FontType == FontType.FontMincho ) {
+			if( m_EnvInfo.FontType == typeFontType.Mincho ) {
 				m_TemplateData.DefFontName = "ＭＳ 明朝";
 			} else {
 				m_TemplateData.DefFontName = "ＭＳ ゴシック";

@@ -12,8 +12,6 @@ namespace EasyMit
 {
     public partial class FrmMain : Form
     {
-        private static string[,] LayoutLst;
-
         #region 印刷関連ボタンイベント
         private void btnPrt05_MouseLeave(object sender, EventArgs e)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using VBCommon;
 namespace EasyMit
 {
  public partial class FrmMain : System.Windows.Forms.Form

@@ -77,7 +77,7 @@ namespace EasyMit
 			int hasu = (int)CalData.TaxRound;
             bool zeinuki = CalData.isTaxIncluded;
 
-			if (calcuBase == TaxCalculationBasis.Each)
+			if (calcuBase == TaxCalculationBasis.RowBase)
 			{
 				int i = 0;
 				foreach (decimal ic in prices)

@@ -279,7 +279,7 @@ namespace EasyMit
                 Pen p1 = new Pen(Color.Blue);
                 // Frame style is 2 for lines, 1 for text and 0 for everything else. CheckHandle is
                 // called with the same codes.
-                if (SelectObj.ToString() == "EasyMit.FigureObj" && ((FigureObj)SelectObj).Type == FigureObj.FigureType.Line)
+                if (SelectObj.ToString() == "EasyMit.FigureObj" && ((FigureObj)SelectObj).Type == FigureType.Line)
                 {
                     Utils.DrawSelectoon(g, FrameRect, 2);
 
@@ -333,7 +333,7 @@ namespace EasyMit
                 {
                     RectangleF FrameRect = SelectObj.GetFrameRect();
 
-                    if (SelectObj.ToString() == "EasyMit.FigureObj" && ((FigureObj)SelectObj).Type == FigureObj.FigureType.Line)
+                    if (SelectObj.ToString() == "EasyMit.FigureObj" && ((FigureObj)SelectObj).Type == FigureType.Line)
                     {
                         MoveHandle = Utils.CheckHandle(new PointF(mouse_x, mouse_y), FrameRect, 2);
 
@@ -718,7 +718,7 @@ namespace EasyMit
 
                     RectangleF FrameRect = SelectObj.GetFrameRect();
 
-                    if (SelectObj.ToString() == "EasyMit.FigureObj" && ((FigureObj)SelectObj).Type == FigureObj.FigureType.Line)
+                    if (SelectObj.ToString() == "EasyMit.FigureObj" && ((FigureObj)SelectObj).Type == FigureType.Line)
                     {
                         handle_int = Utils.CheckHandle(new PointF(mouse_x, mouse_y), FrameRect, 2);
 
@@ -799,7 +799,7 @@ namespace EasyMit
                 // painting.
                 Application.DoEvents();
 
-                if (((FigureObj)Obj).Type == FigureObj.FigureType.Line)
+                if (((FigureObj)Obj).Type == FigureType.Line)
                 {
                     FigProp prop = new FigProp();
                     prop.Obj = (FigureObj)Obj;

@@ -1,0 +1,24 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, then runs the tests under Mono on a virtual display.
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build tests/EasyMit.Tests -c Release -v quiet -nologo
+if [ -z "${DISPLAY:-}" ]; then
+    export DISPLAY=:97
+    Xvfb "$DISPLAY" -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    trap 'kill $! 2>/dev/null || true' EXIT
+    sleep 1
+fi
+set +e
+mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+    tests/EasyMit.Tests/bin/Release/net48/EasyMit.Tests.dll -noshadow "$@" | tee /tmp/easymit-tests.log
+rc=${PIPESTATUS[0]}
+set -e
+summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" /tmp/easymit-tests.log | tail -1)
+total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
+errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")
+failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary")
+skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$summary")
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
+exit $rc
