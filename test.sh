@@ -3,6 +3,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+# the program keeps its data under %APPDATA% (~/.config under Mono): a fresh one for each run
+export XDG_CONFIG_HOME=$(mktemp -d)
 dotnet build tests/EasyMit.Tests -c Release -v quiet -nologo
 if [ -z "${DISPLAY:-}" ]; then
     export DISPLAY=:97
