@@ -6,18 +6,19 @@ export MONO_IOMAP=all
 # the program keeps its data under %APPDATA% (~/.config under Mono): a fresh one for each run
 export XDG_CONFIG_HOME=$(mktemp -d)
 dotnet build tests/EasyMit.Tests -c Release -v quiet -nologo
+log=$(mktemp)
 if [ -z "${DISPLAY:-}" ]; then
-    export DISPLAY=:97
-    Xvfb "$DISPLAY" -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    Xvfb -displayfd 3 -screen 0 1280x1024x24 3>"$log" >/dev/null 2>&1 &
     trap 'kill $! 2>/dev/null || true' EXIT
-    sleep 1
+    for i in $(seq 50); do [ -s "$log" ] && break; sleep 0.1; done
+    export DISPLAY=":$(cat "$log")"
 fi
 set +e
 mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
-    tests/EasyMit.Tests/bin/Release/net48/EasyMit.Tests.dll -noshadow "$@" | tee /tmp/easymit-tests.log
+    tests/EasyMit.Tests/bin/Release/net48/EasyMit.Tests.dll -noshadow "$@" | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
-summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" /tmp/easymit-tests.log | tail -1)
+summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$log" | tail -1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
 errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")
 failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary")
