@@ -98,7 +98,7 @@ namespace EasyMit
 			//
 			InitializeComponent();
 			Assembly myAssembly;
-			myAssembly = Assembly.GetEntryAssembly();
+			myAssembly = Assembly.GetExecutingAssembly();
 			String strAppCopyRight = "-";
 			Object[] objCopyright = myAssembly.GetCustomAttributes(typeof(System.Reflection.AssemblyCopyrightAttribute), false);
 			if (objCopyright != null && objCopyright.Length > 0) {

@@ -84,8 +84,9 @@ namespace EasyMit
                 {
                     try
                     {
-                        // On a bound grid this also deletes the row from dtHist.
-                        this.dataGridView1.Rows.RemoveAt(this.no);
+                        // The row is removed from dtHist, and the bound grid follows (Mono's grid does not
+                        // pass its own RemoveAt on to the table).
+                        this.dtHist.Rows.Remove(((DataRowView)this.dataGridView1.Rows[this.no].DataBoundItem).Row);
                     }
                     catch
                     {
