@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using Xunit;
+
+namespace EasyMit.Tests
+{
+    /// <summary>保存 (frmFileSave2) and 読込 (frmReadConditions, frmFileRead2) as FrmMain drives them.</summary>
+    public class FileSaveReadTests
+    {
+        /// <summary>Answers every message box shown while it is alive with the given button and keeps their texts.</summary>
+        internal sealed class MessageBoxAnswerer : IDisposable
+        {
+            public readonly List<string> Texts = new List<string>();
+            private readonly Timer timer = new Timer { Interval = 100 };
+
+            public MessageBoxAnswerer(DialogResult answer)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.GetType().Name.Contains("MessageBox")) continue;
+                        // Mono's message box draws its text itself and keeps it in a field.
+                        Texts.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+                        Button b = AllControls(f).OfType<Button>().FirstOrDefault(x => x.DialogResult == answer);
+                        if (b != null) b.PerformClick(); else { f.DialogResult = answer; f.Close(); }
+                    }
+                };
+                timer.Start();
+            }
+
+            private static IEnumerable<Control> AllControls(Control c)
+            {
+                foreach (Control x in c.Controls)
+                {
+                    yield return x;
+                    foreach (Control y in AllControls(x)) yield return y;
+                }
+            }
+
+            public void Dispose() { timer.Stop(); timer.Dispose(); }
+        }
+
+        internal static void Click(Form f, string button)
+        {
+            ((Button)f.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(f)).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>The history table in its file order (frm_BackupSelect, FileHistoryConditionsSelect).</summary>
+        private static DataTable NewHistory()
+        {
+            DataTable dt = new DataTable();
+            foreach (string c in new[] { "ファイル名", "最終更新", "見積", "納品", "請求", "受領", "領収", "合計請求", "メモ", "会社名", "会社ID", "伝票日付", "合計金額" })
+            {
+                dt.Columns.Add(c);
+            }
+            return dt;
+        }
+
+        private static TypeOfDocument7 TwoLineDocument()
+        {
+            TypeOfEnvironment7 env = new TypeOfEnvironment7();
+            EasyMitData.InitEnvData(ref env);
+            TypeOfDocument7 doc = new TypeOfDocument7();
+            EasyMitData.InitDocData(ref doc, ref env);
+            doc.Transaction.CompanyName = "株式会社テスト商事";
+            doc.Transaction.Code = "M-0012";
+            doc.Detail[0].ItemName = "ボールペン";
+            doc.Detail[0].Count = "12";
+            doc.Detail[0].Unit = "本";
+            doc.Detail[0].UnitPrice = "120";
+            doc.Detail[0].Price = "1,440";
+            doc.Detail[1].ItemName = "コピー用紙";
+            doc.Detail[1].Count = "3";
+            doc.Detail[1].Unit = "箱";
+            doc.Detail[1].UnitPrice = "2,500.5";
+            doc.Detail[1].Price = "7,501";
+            doc.Detail[1].LineType = EasyMitData.LINETYPE_TAX_REDICED;
+            doc.PriceCalc.BeforeClaimed = 1000;
+            return doc;
+        }
+
+        private static byte[] Bytes(TypeOfDocument7 doc)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(ms, doc);
+                return ms.ToArray();
+            }
+        }
+
+        private static string FilePath(string name)
+        {
+            return EasyMitData.GetFilePath(EasyMitData.GetFilesFolderPath(), name + ".EM1");
+        }
+
+        [Fact]
+        public void SavedDocumentReadsBackEqual()
+        {
+            string name = "保存テスト" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            TypeOfDocument7 doc = TwoLineDocument();
+            DataTable hist = NewHistory();
+            hist.Rows.Add(EasyMitData.cnNEW_HISTORY, "26/12/14");
+
+            frmFileSave2 save = new frmFileSave2();
+            save.dtHist = hist;
+            save.DocData = doc;
+            save.tbxFileName.Text = EasyMitData.cnNEW_HISTORY;
+            save.bCheck = false;
+            save.Show();
+            Application.DoEvents();
+            save.tbxFileName.Text = name;
+            Click(save, "btnSave");
+            Assert.Equal(name, save.tbxFileName.Text);
+            Assert.True(File.Exists(FilePath(name)));
+
+            DataTable narrowed = hist.Clone();
+            narrowed.Rows.Add(name, "26/12/14", "", "", "", "", "", "", "", doc.Transaction.CompanyName, "", "26/12/14", "8,941");
+            frmFileRead2 read = new frmFileRead2();
+            read.dtHist = narrowed;
+            read.Show();
+            Application.DoEvents();
+            Click(read, "btnRead");
+            Assert.Equal(DialogResult.OK, read.DialogResult);
+            Assert.Equal(name, read.readFileName);
+            Assert.Equal("コピー用紙", read.DocData.Detail[1].ItemName);
+            Assert.Equal(Bytes(doc), Bytes(read.DocData));
+        }
+
+        [Fact]
+        public void EmptyOrIllegalNameIsRefusedAndNothingWritten()
+        {
+            Directory.CreateDirectory(EasyMitData.GetFilesFolderPath());
+            int before = Directory.GetFiles(EasyMitData.GetFilesFolderPath(), "*.EM1").Length;
+            frmFileSave2 save = new frmFileSave2();
+            save.dtHist = NewHistory();
+            save.DocData = TwoLineDocument();
+            save.tbxFileName.Text = EasyMitData.cnNEW_HISTORY;
+            save.Show();
+            Application.DoEvents();
+            using (MessageBoxAnswerer mb = new MessageBoxAnswerer(DialogResult.OK))
+            {
+                foreach (string bad in new[] { "", "   ", EasyMitData.cnNEW_HISTORY, "見積:2026", "a/b" })
+                {
+                    save.tbxFileName.Text = bad;
+                    Click(save, "btnSave");
+                }
+                Assert.Equal(5, mb.Texts.Count);
+                Assert.Contains("ファイル名が正しくありません", mb.Texts[0]);
+            }
+            Assert.True(save.Visible);
+            Assert.Equal(before, Directory.GetFiles(EasyMitData.GetFilesFolderPath(), "*.EM1").Length);
+
+            // Cancel leaves the name empty: the caller's sign that nothing was saved.
+            Click(save, "btnCancel");
+            Assert.Equal("", save.tbxFileName.Text);
+        }
+
+        [Fact]
+        public void ChangedHeaderOrOtherFileIsOverwrittenOnlyWhenConfirmed()
+        {
+            string name = "上書き" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string other = name + "別";
+            TypeOfDocument7 doc = TwoLineDocument();
+            Directory.CreateDirectory(EasyMitData.GetFilesFolderPath());
+            File.WriteAllText(FilePath(name), "old");
+            File.WriteAllText(FilePath(other), "other");
+
+            frmFileSave2 save = new frmFileSave2();
+            save.dtHist = NewHistory();
+            save.DocData = doc;
+            save.tbxFileName.Text = name;
+            save.bCheck = true;
+            save.Show();
+            Application.DoEvents();
+            using (MessageBoxAnswerer no = new MessageBoxAnswerer(DialogResult.No))
+            {
+                Click(save, "btnSave");
+                save.tbxFileName.Text = other;
+                Click(save, "btnSave");
+                Assert.Equal(2, no.Texts.Count);
+            }
+            Assert.Equal("old", File.ReadAllText(FilePath(name)));
+            Assert.Equal("other", File.ReadAllText(FilePath(other)));
+
+            save.tbxFileName.Text = name;
+            using (MessageBoxAnswerer yes = new MessageBoxAnswerer(DialogResult.Yes))
+            {
+                Click(save, "btnSave");
+            }
+            Assert.Equal(name, save.tbxFileName.Text);
+            Assert.Equal(Bytes(doc), Bytes(EasyMitData.ReadDocument(FilePath(name))));
+        }
+
+        [Fact]
+        public void ReadConditionsGoInAndOut()
+        {
+            frmReadConditions cond = new frmReadConditions();
+            cond.nList = 1;
+            cond.nDateType = 2;
+            cond.nRangeType = 0;
+            cond.startDate = new DateTime(2026, 4, 1);
+            cond.endDate = new DateTime(2026, 4, 30);
+            cond.Show();
+            Application.DoEvents();
+            Click(cond, "btnOK");
+            Assert.Equal(DialogResult.OK, cond.DialogResult);
+            Assert.Equal(new object[] { 1, 2, 0, new DateTime(2026, 4, 1), new DateTime(2026, 4, 30) },
+                new object[] { cond.nList, cond.nDateType, cond.nRangeType, cond.startDate, cond.endDate });
+
+            // The caller starts with new DateTime() (today is shown); one day means start = end.
+            frmReadConditions first = new frmReadConditions();
+            first.nRangeType = 1;
+            first.nDateType = 1;
+            first.Show();
+            Application.DoEvents();
+            Click(first, "btnOK");
+            Assert.Equal(DateTime.Today, first.startDate);
+            Assert.Equal(DateTime.Today, first.endDate);
+            Assert.Equal(0, first.nList);
+        }
+    }
+}
