@@ -21,7 +21,7 @@ namespace EasyMit
         /// <summary>
         /// パスの区切り文字（\ or /）
         /// </summary>
-        private static char sc = Path.DirectorySeparatorChar;
+        private static char sc = '\\';
 
         /// <summary>
         /// 一つの取引の明細数
