@@ -183,7 +183,8 @@ namespace EasyMit
             {
                 // The price is rewritten as formatted text using the arguments 11 and 2.
                 string str = EasyMitData.FormatNumberString(dgv[index, rowIndex].Value.ToString(), 11, 2);
-                dgv[columnIndex, rowIndex].Value = str;
+                // Mono raises CellValueChanged even for an equal value, so only a change is written.
+                if (!str.Equals(dgv[columnIndex, rowIndex].Value)) dgv[columnIndex, rowIndex].Value = str;
             }
             int num3 = dgv.Columns["単位"].Index;
             // The warning text implies a full-width character counts as two, so the limit is three

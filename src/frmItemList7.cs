@@ -118,7 +118,8 @@ namespace EasyMit
 				//数が多い場合、反映に時間がかかるので。
 				m_dataGridViews [ nTab ].SuspendLayout();
 
-				//グリッドビューオブジェクトをクリア
+				//グリッドビューオブジェクトをクリア (Monoは行と現在のセルを残したまま列を消すと例外になるので先に行を消す)
+				m_dataGridViews [ nTab ].Rows.Clear( );
 				m_dataGridViews [ nTab ].Columns.Clear( );
 				//列定義
 				m_dataGridViews [ nTab ].Columns.Add( "コード",		"コード" );
@@ -192,6 +193,9 @@ namespace EasyMit
 							m_dtItem [ nTab ].Rows [i] [ "備考" ].ToString( ) );
 				}
 
+                // Mono starts editing the current cell (EditOnEnter) before AddGridView fills it; the
+                // editor is reloaded here so that leaving the cell does not write back an empty value.
+                m_dataGridViews[nTab].RefreshEdit();
                 m_dataGridViews[nTab].ResumeLayout();
 			}	//<-- nTab loop
 		}	//<-- DataToGridView()
@@ -1132,6 +1136,9 @@ namespace EasyMit
             if (_tabPageInfos[index]._visible == bVisible) return;
             _tabPageInfos[index]._visible = bVisible;
             tabControl01.SuspendLayout();
+            // Mono keeps the old selection while the pages are cleared and throws when the focus
+            // leaves a removed page (the form then never shows); no selection until re-added.
+            tabControl01.SelectedIndex = -1;
             tabControl01.TabPages.Clear();
             for (int i = 0; i < _tabPageInfos.Length; i++)
             {
@@ -1409,8 +1416,8 @@ namespace EasyMit
                     str = EasyMitData.FormatNumberString(str, EasyMitData.cnUNIT_PRICE_LEN, 2);
                 }
 
-                //値を変えて戻す
-                objSender[currColumn, currRow].Value = str;
+                //値を変えて戻す (Monoは同じ値の代入でもCellValueChangedを起こすので、変わる時だけ)
+                if (!str.Equals(val)) objSender[currColumn, currRow].Value = str;
 
             }
 
