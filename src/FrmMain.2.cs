@@ -506,7 +506,7 @@ namespace EasyMit
                             // Each total is recalculated from the saved document under the current
                             // environment settings, so it can differ from the amount stored in
                             // history.
-                            TmpCalc.ChangeTax(TmpDocData, EnvInfo, ref tmpTax, ref tmpGoukeiKingaku, ref tmpShohiZei, ref tmpZeinuki);
+                            TmpCalc.ChangeTax(TmpDocData, EnvInfo, ref tmpTax, ref tmpZeinuki, ref tmpShohiZei, ref tmpGoukeiKingaku);
                             string tmpGoukeiKingakuSt = string.Format("{0:N0}", tmpGoukeiKingaku);
                             convertedGoukei += tmpGoukeiKingaku;
 
@@ -941,7 +941,7 @@ namespace EasyMit
                                 }
                                 // Selections are matched again by file name, so only files present
                                 // in TmpFileLst get updated.
-                                UpdHistory2("合計請求", strInvoice);
+                                UpdHistory2("合計請求", frmListGousei.SelectFiles[i]);
                             }
                         }
                     }
