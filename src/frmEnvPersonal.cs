@@ -185,8 +185,11 @@ namespace EasyMit
                 {
                     File.Delete(work);
                 }
-                // 作成した画像はメモリ上のビットマップなので PNG 形式で書かれ、透明色が残る
-                dlg.image.Save(work);
+                // 透明色が残るよう PNG 形式で書く (読む側は内容で形式を判断する)
+                using (FileStream fs = new FileStream(work, FileMode.Create, FileAccess.Write))
+                {
+                    dlg.image.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
+                }
                 ShowStamp(index);
             }
             dlg.Dispose();

@@ -122,7 +122,8 @@ namespace EasyMit.Tests
             TypeOfEnvironment7 env = form.EnvInfo;
             Assert.Equal("ComStamp.bmp", env.FNameCorpStamp);
             Assert.False(File.Exists(ImageFile("$$ComStamp.bmp")));
-            using (Bitmap stamp = new Bitmap(ImageFile("ComStamp.bmp")))
+            using (FileStream fs = new FileStream(ImageFile("ComStamp.bmp"), FileMode.Open))
+            using (Bitmap stamp = new Bitmap(fs))
             {
                 Assert.Equal(new Size(120, 80), stamp.Size);
                 Assert.Equal(Color.Blue.ToArgb(), stamp.GetPixel(100, 40).ToArgb());
@@ -134,7 +135,11 @@ namespace EasyMit.Tests
         public void StampDeletedOnlyWhenOK()
         {
             string stamp = ImageFile("Stamp2.bmp");
-            using (Bitmap bmp = new Bitmap(10, 10)) bmp.Save(stamp);
+            using (Bitmap bmp = new Bitmap(10, 10))
+            using (FileStream fs = new FileStream(stamp, FileMode.Create))
+            {
+                bmp.Save(fs, ImageFormat.Bmp);
+            }
 
             frmEnvPersonal form = OpenEnvPersonal();
             Click(form, "btnClear3");
