@@ -750,7 +750,8 @@ namespace EasyMit
 
             int columnsIndex = 0;
             int lineCount = 0;
-            while (valueStartPos < csvTextLen)
+            // <= so that an empty last value after the final comma still ends the last line
+            while (valueStartPos <= csvTextLen)
             {
                 //値の始めの空白文字列を飛ばす
                 while (valueStartPos < csvTextLen &&
