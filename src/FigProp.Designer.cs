@@ -82,6 +82,7 @@ namespace EasyMit
             this.rdoColor0.AutoSize = true;
             this.rdoColor0.Location = new System.Drawing.Point(16, 20);
             this.rdoColor0.Name = "rdoColor0";
+            this.rdoColor0.Size = new System.Drawing.Size(70, 16);
             this.rdoColor0.TabIndex = 0;
             this.rdoColor0.Text = "黒";
             // 
@@ -90,6 +91,7 @@ namespace EasyMit
             this.rdoColor1.AutoSize = true;
             this.rdoColor1.Location = new System.Drawing.Point(96, 20);
             this.rdoColor1.Name = "rdoColor1";
+            this.rdoColor1.Size = new System.Drawing.Size(70, 16);
             this.rdoColor1.TabIndex = 1;
             this.rdoColor1.Text = "印刷色";
             // 

@@ -86,6 +86,7 @@ namespace EasyMit
             this.rdoColor0.AutoSize = true;
             this.rdoColor0.Location = new System.Drawing.Point(16, 20);
             this.rdoColor0.Name = "rdoColor0";
+            this.rdoColor0.Size = new System.Drawing.Size(230, 16);
             this.rdoColor0.TabIndex = 0;
             this.rdoColor0.Text = "黒の枠線";
             // 
@@ -94,6 +95,7 @@ namespace EasyMit
             this.rdoColor1.AutoSize = true;
             this.rdoColor1.Location = new System.Drawing.Point(16, 42);
             this.rdoColor1.Name = "rdoColor1";
+            this.rdoColor1.Size = new System.Drawing.Size(230, 16);
             this.rdoColor1.TabIndex = 1;
             this.rdoColor1.Text = "塗りつぶし（枠線は黒）";
             // 
@@ -102,6 +104,7 @@ namespace EasyMit
             this.rdoColor2.AutoSize = true;
             this.rdoColor2.Location = new System.Drawing.Point(16, 64);
             this.rdoColor2.Name = "rdoColor2";
+            this.rdoColor2.Size = new System.Drawing.Size(230, 16);
             this.rdoColor2.TabIndex = 2;
             this.rdoColor2.Text = "印刷色の枠線";
             // 
@@ -110,6 +113,7 @@ namespace EasyMit
             this.rdoColor3.AutoSize = true;
             this.rdoColor3.Location = new System.Drawing.Point(16, 86);
             this.rdoColor3.Name = "rdoColor3";
+            this.rdoColor3.Size = new System.Drawing.Size(230, 16);
             this.rdoColor3.TabIndex = 3;
             this.rdoColor3.Text = "塗りつぶし（枠線は印刷色）";
             // 

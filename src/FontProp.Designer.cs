@@ -108,6 +108,7 @@ namespace EasyMit
             this.chkBold.AutoSize = true;
             this.chkBold.Location = new System.Drawing.Point(16, 20);
             this.chkBold.Name = "chkBold";
+            this.chkBold.Size = new System.Drawing.Size(70, 16);
             this.chkBold.TabIndex = 0;
             this.chkBold.Text = "太字";
             // 
@@ -116,6 +117,7 @@ namespace EasyMit
             this.chkItalic.AutoSize = true;
             this.chkItalic.Location = new System.Drawing.Point(96, 20);
             this.chkItalic.Name = "chkItalic";
+            this.chkItalic.Size = new System.Drawing.Size(70, 16);
             this.chkItalic.TabIndex = 1;
             this.chkItalic.Text = "斜体";
             // 
@@ -124,6 +126,7 @@ namespace EasyMit
             this.chkUnderline.AutoSize = true;
             this.chkUnderline.Location = new System.Drawing.Point(176, 20);
             this.chkUnderline.Name = "chkUnderline";
+            this.chkUnderline.Size = new System.Drawing.Size(70, 16);
             this.chkUnderline.TabIndex = 2;
             this.chkUnderline.Text = "下線";
             // 
@@ -144,6 +147,7 @@ namespace EasyMit
             this.rdoLeft.AutoSize = true;
             this.rdoLeft.Location = new System.Drawing.Point(16, 20);
             this.rdoLeft.Name = "rdoLeft";
+            this.rdoLeft.Size = new System.Drawing.Size(76, 16);
             this.rdoLeft.TabIndex = 0;
             this.rdoLeft.Text = "左揃え";
             // 
@@ -152,6 +156,7 @@ namespace EasyMit
             this.rdoCenter.AutoSize = true;
             this.rdoCenter.Location = new System.Drawing.Point(96, 20);
             this.rdoCenter.Name = "rdoCenter";
+            this.rdoCenter.Size = new System.Drawing.Size(76, 16);
             this.rdoCenter.TabIndex = 1;
             this.rdoCenter.Text = "中央揃え";
             // 
@@ -160,6 +165,7 @@ namespace EasyMit
             this.rdoRight.AutoSize = true;
             this.rdoRight.Location = new System.Drawing.Point(176, 20);
             this.rdoRight.Name = "rdoRight";
+            this.rdoRight.Size = new System.Drawing.Size(76, 16);
             this.rdoRight.TabIndex = 2;
             this.rdoRight.Text = "右揃え";
             // 
@@ -179,6 +185,7 @@ namespace EasyMit
             this.rdoBlack.AutoSize = true;
             this.rdoBlack.Location = new System.Drawing.Point(16, 20);
             this.rdoBlack.Name = "rdoBlack";
+            this.rdoBlack.Size = new System.Drawing.Size(70, 16);
             this.rdoBlack.TabIndex = 0;
             this.rdoBlack.Text = "黒";
             // 
@@ -187,6 +194,7 @@ namespace EasyMit
             this.rdoPrintColor.AutoSize = true;
             this.rdoPrintColor.Location = new System.Drawing.Point(96, 20);
             this.rdoPrintColor.Name = "rdoPrintColor";
+            this.rdoPrintColor.Size = new System.Drawing.Size(70, 16);
             this.rdoPrintColor.TabIndex = 1;
             this.rdoPrintColor.Text = "印刷色";
             // 

@@ -32,6 +32,7 @@ namespace EasyMit
             this.chkGridDisp.AutoSize = true;
             this.chkGridDisp.Location = new System.Drawing.Point(16, 14);
             this.chkGridDisp.Name = "chkGridDisp";
+            this.chkGridDisp.Size = new System.Drawing.Size(200, 16);
             this.chkGridDisp.TabIndex = 0;
             this.chkGridDisp.Text = "グリッドを表示する";
             // 
@@ -40,6 +41,7 @@ namespace EasyMit
             this.chkGridFit.AutoSize = true;
             this.chkGridFit.Location = new System.Drawing.Point(16, 38);
             this.chkGridFit.Name = "chkGridFit";
+            this.chkGridFit.Size = new System.Drawing.Size(200, 16);
             this.chkGridFit.TabIndex = 1;
             this.chkGridFit.Text = "グリッドに合わせる";
             // 

@@ -839,7 +839,7 @@ namespace EasyMit
 
                     if (prop.Obj.DataName == "Text")
                     {
-                        CaltTextWidth(prop.Obj);
+                        prop.Obj.Position.Width = CaltTextWidth(prop.Obj);
                     }
 
                     Obj = prop.Obj;

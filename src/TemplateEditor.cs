@@ -1174,7 +1174,7 @@ namespace EasyMit
                 {
                     if (FontProp.Obj.DataName == "Text")
                     {
-                        this.CaltTextWidth(FontProp.Obj);
+                        FontProp.Obj.Position.Width = this.CaltTextWidth(FontProp.Obj);
                     }
                     Obj = FontProp.Obj;
                     this.pictureBox1.Invalidate();

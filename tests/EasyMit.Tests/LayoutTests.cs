@@ -174,6 +174,33 @@ namespace EasyMit.Tests
         }
 
         [Fact]
+        public void EditedFreeTextGetsTheWidthOfItsNewText()
+        {
+            using (TemplateEditor ed = new TemplateEditor())
+            using (Driver driver = new Driver())
+            {
+                driver.On<FontProp>(dlg =>
+                {
+                    Field<TextBox>(dlg, "tbxText").Text = "短い";
+                    Field<Button>(dlg, "btnOK").PerformClick();
+                });
+                Call(ed, "button_add_text_Click", null, EventArgs.Empty);
+                TextObj text = (TextObj)ed.TemplateData.EditDataList[0];
+                float before = text.Position.Width;
+
+                driver.On<FontProp>(dlg =>
+                {
+                    Field<TextBox>(dlg, "tbxText").Text = "ずっと長い文字列にしました";
+                    Field<Button>(dlg, "btnOK").PerformClick();
+                });
+                Call(ed, "Property", text);
+                Assert.Null(driver.Error);
+                Assert.Equal("ずっと長い文字列にしました", text.DrawText);
+                Assert.True(text.Position.Width > before * 4, before + " -> " + text.Position.Width);
+            }
+        }
+
+        [Fact]
         public void GridSettingChangesTheEditorsGrid()
         {
             using (TemplateEditor ed = new TemplateEditor())
