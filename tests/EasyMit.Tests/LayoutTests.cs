@@ -93,9 +93,9 @@ namespace EasyMit.Tests
         }
 
         /// <summary>
-        /// FormLayoutManage7 as FrmMain.btnLayout_Click creates it, for portrait estimates.
+        /// FormLayoutManage7 as FrmMain.btnLayout_Click creates it for one row of FrmMain.LayoutLst.
         /// </summary>
-        static FormLayoutManage7 Manager(string folder)
+        static FormLayoutManage7 Manager(string folder, int type, string standard, bool landscape)
         {
             TypeOfEnvironment7 env = new TypeOfEnvironment7();
             EasyMitData.InitEnvData(ref env);
@@ -104,11 +104,101 @@ namespace EasyMit.Tests
             FormLayoutManage7 form = new FormLayoutManage7();
             form.m_EnvInfo = env;
             form.m_DocData = doc;
-            form.m_DataType = 0;
+            form.m_DataType = type;
             form.m_LayoutFolder = folder;
-            form.m_InitialFileName = "標準-縦.tpf";
-            form.m_LandScale = false;
+            form.m_InitialFileName = standard;
+            form.m_LandScale = landscape;
             return form;
+        }
+
+        [Fact]
+        public void ManagerShowsThumbnailsOfStandardLayouts()
+        {
+            string[] standard = { "標準-縦.tpf", "標準-横.tpf", "受領書標準-縦.tpf", "受領書標準-横.tpf", "領収書標準.tpf", "合計請求書標準.tpf", "合計請求書詳細標準.tpf" };
+            for (int type = 0; type < standard.Length; type++)
+            {
+                using (FormLayoutManage7 form = Manager(LayoutFolder(standard[type]), type, standard[type], type == 1 || type == 3))
+                {
+                    form.Show();
+                    Application.DoEvents();
+
+                    ListView list = Field<ListView>(form, "listView1");
+                    Assert.Equal(new[] { standard[type].Replace(".tpf", "(標準)") }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                    Assert.Single(Field<ImageList>(form, "imageList1").Images.Cast<Image>());
+                    // The thumbnail is the layout drawn as the printer would: black print on white.
+                    Bitmap thumb = (Bitmap)Field<Image[]>(form, "m_thumbnail")[0];
+                    int dark = 0;
+                    for (int y = 1; y < thumb.Height - 1; y++)
+                        for (int x = 1; x < thumb.Width - 1; x++)
+                            if (thumb.GetPixel(x, y).GetBrightness() < 0.5f) dark++;
+                    Assert.True(dark > 50, standard[type] + ": thumbnail has " + dark + " dark pixels");
+                    Assert.NotNull(Field<PictureBox>(form, "pictureBox1").Image);
+                }
+            }
+        }
+
+        [Fact]
+        public void EditFontAndRectangleThenSaveUnderNewName()
+        {
+            string folder = LayoutFolder("標準-縦.tpf");
+            string name = "編集" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string font = FontFamily.Families.Select(f => f.Name).First(n => n != "ＭＳ 明朝");
+            using (FormLayoutManage7 form = Manager(folder, 0, "標準-縦.tpf", false))
+            using (Driver driver = new Driver())
+            {
+                form.Show();
+                Application.DoEvents();
+
+                driver
+                    // a text field: the document title
+                    .On<TemplateEditor>(ed => Call(ed, "Property", ed.TemplateData.EditDataList.First(o => o.DataName == "title")))
+                    .On<FontProp>(dlg =>
+                    {
+                        Field<ComboBox>(dlg, "cmbFontName").SelectedItem = font;
+                        Field<NumericUpDown>(dlg, "numFontSize").Value = 12.5m;
+                        Field<CheckBox>(dlg, "chkBold").Checked = true;
+                        Field<RadioButton>(dlg, "rdoRight").Checked = true;
+                        Field<Button>(dlg, "btnOK").PerformClick();
+                    })
+                    // a new rectangle, placed by a press on the page, then its colour flag
+                    .On<TemplateEditor>(ed => Call(ed, "button_add_rect_Click", null, EventArgs.Empty))
+                    .On<FigRectProp>(dlg => Field<Button>(dlg, "btnOK").PerformClick())
+                    .On<TemplateEditor>(ed =>
+                    {
+                        Call(ed, "pictureBox1_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0));
+                        Call(ed, "pictureBox1_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0));
+                        Call(ed, "Property", ed.TemplateData.EditDataList[0]);
+                    })
+                    .On<FigRectProp>(dlg =>
+                    {
+                        Field<RadioButton>(dlg, "rdoColor3").Checked = true;
+                        Field<Button>(dlg, "btnOK").PerformClick();
+                    })
+                    .On<TemplateEditor>(ed => Field<Button>(ed, "button_save").PerformClick())
+                    .On<FormFileName>(dlg =>
+                    {
+                        Field<TextBox>(dlg, "tbxFileName").Text = name;
+                        Field<Button>(dlg, "btnOK").PerformClick();
+                    });
+                Field<Button>(form, "button_edit").PerformClick();
+
+                Assert.Null(driver.Error);
+                Assert.Equal(0, driver.Left);
+                Assert.Contains(name, Field<ListView>(form, "listView1").Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
+
+            TemplateInfo saved = new TemplateInfo();
+            using (Bitmap bmp = new Bitmap(10, 10))
+            using (Graphics g = Graphics.FromImage(bmp))
+                saved.LoadTemplateData(Path.Combine(folder, name + ".tpf"), g, false);
+            TextObj title = (TextObj)saved.EditDataList.First(o => o.DataName == "title");
+            Assert.Equal(font, title.FontName);
+            Assert.Equal(12.5f, title.FontSize);
+            Assert.Equal(FontStyle.Bold, title.FontStyle & FontStyle.Bold);
+            Assert.Equal("R", title.Alignment);
+            FigureObj rect = (FigureObj)saved.EditDataList[0];
+            Assert.Equal(FigureType.Rect, rect.Type);
+            Assert.Equal(3, rect.ColorFlag);
         }
 
         [Fact]
