@@ -110,7 +110,8 @@ namespace EasyMit
                 //画像を読み込む
 
                 
-                Image img = new Bitmap(name);
+                // Read through File (MONO_IOMAP maps the backslash path; Bitmap(string) is native and does not).
+                Image img = new Bitmap(new MemoryStream(File.ReadAllBytes(name)));
                 
 
                  //画像描画のためのエリア作成

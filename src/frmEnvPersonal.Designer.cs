@@ -108,6 +108,7 @@ namespace EasyMit
             this.numStamp3X = new System.Windows.Forms.NumericUpDown();
             this.lblStamp3Y = new System.Windows.Forms.Label();
             this.numStamp3Y = new System.Windows.Forms.NumericUpDown();
+            this.btnLayout = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.tabControl1.SuspendLayout();
@@ -942,6 +943,16 @@ namespace EasyMit
             this.numStamp3Y.Size = new System.Drawing.Size(60, 19);
             this.numStamp3Y.TabIndex = 18;
             // 
+            // btnLayout
+            // 
+            this.btnLayout.Location = new System.Drawing.Point(12, 432);
+            this.btnLayout.Name = "btnLayout";
+            this.btnLayout.Size = new System.Drawing.Size(180, 28);
+            this.btnLayout.TabIndex = 3;
+            this.btnLayout.Text = "自社情報のレイアウト編集";
+            this.btnLayout.UseVisualStyleBackColor = true;
+            this.btnLayout.Click += new System.EventHandler(this.btnLayout_Click);
+            // 
             // btnOK
             // 
             this.btnOK.Location = new System.Drawing.Point(420, 432);
@@ -968,6 +979,7 @@ namespace EasyMit
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(640, 472);
             this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnLayout);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.tabControl1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -1088,6 +1100,7 @@ namespace EasyMit
         private System.Windows.Forms.NumericUpDown numStamp3X;
         private System.Windows.Forms.Label lblStamp3Y;
         private System.Windows.Forms.NumericUpDown numStamp3Y;
+        private System.Windows.Forms.Button btnLayout;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }

@@ -219,6 +219,26 @@ namespace EasyMit
             ShowStamp(index);
         }
 
+        // 「自社情報のレイアウト編集」ボタン
+        private void btnLayout_Click(object sender, EventArgs e)
+        {
+            // 編集中の内容と作業用の印影で表示する
+            SettoEnvData();
+
+            string folder = EasyMitData.GetLayoutFolderPath();
+            string fileName = EasyMitData.GetFilePath(folder, "自社情報.tpf");
+            Utils.CechAndCopyTemplateFile(folder, "自社情報.tpf");
+
+            MyCompanyEditor editor = new MyCompanyEditor();
+            editor.EnvInfo = EnvInfo;
+            editor.LoadTemplateData(fileName);
+            if (editor.ShowDialog() == DialogResult.OK)
+            {
+                editor.SaveTemplateData(fileName);
+            }
+            editor.Dispose();
+        }
+
         // 「OK」ボタン
         private void btnOK_Click(object sender, EventArgs e)
         {

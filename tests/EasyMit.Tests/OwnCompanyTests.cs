@@ -157,6 +157,37 @@ namespace EasyMit.Tests
             form.Dispose();
         }
 
+        [Fact]
+        public void OwnCompanyBlockIsEditedIntoTheLayoutFile()
+        {
+            // the standard block, as Utils.CechAndCopyTemplateFile copies it from beside the program
+            string tpf = EasyMitData.GetFilePath(EasyMitData.GetLayoutFolderPath(), "自社情報.tpf");
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(TemplateInfo).Assembly.Location), "用紙情報", "自社情報.tpf"), tpf, true);
+
+            frmEnvPersonal form = OpenEnvPersonal();
+            Get<TextBox>(form, "tbxCompanyName").Text = "有限会社ブロック";
+            string shown = null;
+            WhenShown<MyCompanyEditor>(editor =>
+            {
+                TypeOfEnvironment7 env = editor.EnvInfo;
+                shown = env.CompanyName;
+                Get<CheckBox>(editor, "checkBox105").Checked = false;
+                Click(editor, "button_save");
+            });
+            Click(form, "btnLayout");
+            Assert.Equal("有限会社ブロック", shown);
+
+            // read back as FormLayoutManage7 and the prints read the block
+            TemplateInfo block = new TemplateInfo();
+            using (Graphics g = form.CreateGraphics())
+            {
+                block.LoadHeaderData(tpf, g, false);
+            }
+            Assert.False(block.HeaderDataList.Find(o => o.DataName == "my-belong").Enable);
+            Assert.True(block.HeaderDataList.Find(o => o.DataName == "my-name").Enable);
+            form.Close();
+        }
+
         static ImageEditorForm ScanIntoEditor(int w, int h)
         {
             ScannerPage(w, h);
