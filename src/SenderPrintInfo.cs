@@ -65,6 +65,7 @@ namespace EasyMit
 
 		try
 		{
+			Directory.CreateDirectory(FileName.Substring(0, FileName.LastIndexOf("\\\\")));
 			sw = new System.IO.StreamWriter(FileName, false, Encoding.GetEncoding("Shift_JIS"));
 
             sw.WriteLine(bPrint.ToString());

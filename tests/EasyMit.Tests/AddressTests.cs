@@ -1,0 +1,305 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace EasyMit.Tests
+{
+    /// <summary>
+    /// 宛名印刷（FrmMain.btnPrt30_Click の先）: 印刷先と種類の選択、AddressForm のラベル印刷と
+    /// 各詳細設定、FaxEditForm の送付状印刷。
+    /// </summary>
+    public class AddressTests
+    {
+        static AddressTests()
+        {
+            AppBase.EndWithSeparator();
+        }
+
+        static object Field(object o, string name) =>
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        static void Click(object form, string button) => ((Button)Field(form, button)).PerformClick();
+
+        static void Check(object form, string radio) => ((RadioButton)Field(form, radio)).Checked = true;
+
+        /// <summary>次に開いたモーダルの画面を match で見つけて act で答える。</summary>
+        static void Answer(Func<Form, bool> match, Action<Form> act)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && match(x));
+                if (f != null)
+                {
+                    timer.Stop();
+                    act(f);
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>印刷で描いた郵便番号を順に記録する ZipObj。</summary>
+        class RecordingZip : ZipObj
+        {
+            public List<string> Drawn = new List<string>();
+
+            public RecordingZip(string[] ParamList) : base(ParamList)
+            {
+            }
+
+            public override void Draw(System.Drawing.Graphics e, float ratio, bool Printing)
+            {
+                if (Printing) Drawn.Add(DrawText);
+                base.Draw(e, ratio, Printing);
+            }
+        }
+
+        static TypeOfCustomerInfo3 Customer(string name, string post, string addr, string tantou)
+        {
+            return new TypeOfCustomerInfo3 { Code = "", Name = name, Post = post, Addr1 = addr, Addr2 = "", Tel = "03-1111-2222",
+                Fax = "03-1111-3333", Belong = "", Tantou = tantou, Kana = "", Position = "" };
+        }
+
+        static AddressForm OpenAddressForm(int mode, params TypeOfCustomerInfo3[] customers)
+        {
+            var env = new TypeOfEnvironment7();
+            var doc = new TypeOfDocument7();
+            EasyMitData.InitEnvData(ref env);
+            EasyMitData.InitDocData(ref doc, ref env);
+            env.CompanyName = "差出商会";
+            env.Tel1 = "06-1234-5678";
+            var form = new AddressForm { DocData = doc, EnvInfo = env, nPrintMode = mode };
+            form.infoCustomeres = customers.ToList();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>
+        /// action の印刷で PDF プリンタ（~/PDF）に出た新しいファイルの文字を、空白を除いて返す。
+        /// </summary>
+        static string PrintedText(Action action, string pngName)
+        {
+            string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            Directory.CreateDirectory(dir);
+            var before = new HashSet<string>(Directory.GetFiles(dir, "*.pdf"));
+            action();
+            string pdf = null;
+            for (int i = 0; i < 600 && pdf == null; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+                pdf = Directory.GetFiles(dir, "*.pdf").FirstOrDefault(f => !before.Contains(f));
+            }
+            Assert.NotNull(pdf);
+            long size = -1;
+            while (size != new FileInfo(pdf).Length)
+            {
+                size = new FileInfo(pdf).Length;
+                Thread.Sleep(500);
+            }
+            // 目で確かめられるよう1ページ目の画像も残す
+            Process.Start("pdftoppm", $"-r 50 -png -singlefile \"{pdf}\" /tmp/{pngName}").WaitForExit();
+            var p = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return new string(text.Where(c => !char.IsWhiteSpace(c)).ToArray());
+        }
+
+        [Fact]
+        public void LabelsForTwoCustomersPrintOnTheSheetChosenInLayoutForm()
+        {
+            var form = OpenAddressForm(1,
+                Customer("株式会社山田商事", "100-0001", "東京都千代田区千代田一丁目", "山田太郎"),
+                Customer("鈴木工業有限会社", "530-0002", "大阪府大阪市北区曽根崎二丁目", "鈴木花子"));
+            // 既定は官製はがき
+            Assert.False((bool)Field(form, "bTackSeal"));
+
+            // 宛名用紙に変更: LayoutForm でラベル用紙を選ぶ
+            Answer(f => f is LayoutForm, f =>
+            {
+                ((ComboBox)Field(f, "cmbGroup")).SelectedItem = "ラベル用紙";
+                Click(f, "btnOK");
+            });
+            Click(form, "button_layout");
+            Assert.True((bool)Field(form, "bTackSeal"));
+            Assert.Equal(86.4f, form.AtenaData.LabelSize.Width, 3);
+
+            // 郵便番号は枠（矩形）の中に描かれ、libgdiplus はページ単位がミリのとき矩形に収まらない
+            // 文字を出さないので、PDF ではなく描いた番号そのものを記録して確かめる
+            var zip = new RecordingZip(form.AtenaData.SearchObj("ZipObj", false).ParamGet().Split(','));
+            form.AtenaData.ReplaceObj(zip);
+
+            // 印刷: ページ設定に OK で答える
+            string text = PrintedText(() =>
+            {
+                Answer(f => !(f is AddressForm), f => f.DialogResult = DialogResult.OK);
+                Click(form, "button_print");
+            }, "address-labels");
+            form.Close();
+
+            Assert.Contains("株式会社山田商事", text);
+            Assert.Contains("鈴木工業有限会社", text);
+            Assert.Equal(new[] { "1000001", "5300002" }, zip.Drawn);
+            Assert.Contains("山田太郎様", text);
+            Assert.Contains("東京都千代田区千代田", text);
+        }
+
+        [Fact]
+        public void FaxCoverSheetPrintsTheChosenTemplateWithTheCustomer()
+        {
+            var kind = new FaxForm();
+            kind.Show();
+            Check(kind, "rdoDocument1");
+            Click(kind, "btnOK");
+            Assert.Equal(20, kind.nSelect);
+
+            var env = new TypeOfEnvironment7();
+            var doc = new TypeOfDocument7();
+            EasyMitData.InitEnvData(ref env);
+            EasyMitData.InitDocData(ref doc, ref env);
+            var fax = new FaxEditForm { nSelect = kind.nSelect, DocData = doc, EnvInfo = env };
+            fax.infoCustomeres = new List<TypeOfCustomerInfo3> { Customer("株式会社送付先", "150-0041", "東京都渋谷区神南", "佐藤一郎") };
+            fax.Show();
+            Application.DoEvents();
+            Assert.Equal("書類送付状編集", fax.Text);
+
+            string text = PrintedText(() =>
+            {
+                Answer(f => !(f is FaxEditForm), f => f.DialogResult = DialogResult.OK);
+                Click(fax, "button_print");
+            }, "fax-cover");
+            Assert.Equal(DialogResult.OK, fax.DialogResult);
+            fax.Close();
+
+            Assert.Contains("書類送付のご案内", text);
+            Assert.Contains("株式会社送付先", text);
+            Assert.Contains("佐藤一郎御中", text);
+            Assert.Contains("〒150-0041", text);
+        }
+
+        [Fact]
+        public void ZipSettingsChangeOnlyOnOkAndAreKeptWithTheLayout()
+        {
+            var form = OpenAddressForm(3, Customer("郵便番号設定テスト", "100-0001", "東京都", ""));
+            ZipObj zip = (ZipObj)form.AtenaData.SearchObj("ZipObj", true);
+            Assert.Equal(1, zip.DrawMode);
+
+            Answer(f => f is ZipProperty, f =>
+            {
+                Check(f, "rdoFrameHyphen");
+                Check(f, "rdoPrintShift");
+                Click(f, "btnCancel");
+            });
+            ((CheckBox)Field(form, "checkBox_sender")).Checked = true;
+            Click(form, "button_sender_zip");
+            Assert.Equal(1, zip.DrawMode);
+            Assert.Equal(0, zip.ZipPrintMode);
+
+            Answer(f => f is ZipProperty, f =>
+            {
+                Check(f, "rdoFrameHyphen");
+                Check(f, "rdoPrintShift");
+                Check(f, "rdoSizeBig");
+                Click(f, "btnOK");
+            });
+            Click(form, "button_sender_zip");
+            Assert.Equal(2, zip.DrawMode);
+            Assert.Equal(1, zip.ZipPrintMode);
+            Assert.Equal(2, zip.FontSize);
+            Assert.Equal("ＭＳ 明朝", zip.FontName);
+            form.Close();
+
+            // 閉じると変更したレイアウトが保存され、次に開いたときに読まれる
+            var again = OpenAddressForm(3, Customer("郵便番号設定テスト", "100-0001", "東京都", ""));
+            ZipObj saved = (ZipObj)again.AtenaData.SearchObj("ZipObj", true);
+            Assert.Equal(2, saved.DrawMode);
+            Assert.Equal(2, saved.FontSize);
+            again.Close();
+        }
+
+        [Fact]
+        public void NameAndSenderDialogsEditInPlaceAndSenderSettingsAreSaved()
+        {
+            var form = OpenAddressForm(3, Customer("氏名設定テスト", "100-0001", "東京都", ""));
+            var name = new NameObj { FontSize = 4, FontSizeMax = 40 };
+
+            var cancelled = new TextProperty { SelObj = name };
+            cancelled.Show();
+            Check(cancelled, "rdoSizeSmall");
+            Click(cancelled, "btnCancel");
+            Assert.Equal(4, name.FontSize);
+
+            // 横書き（3～5）は横書きのまま大きさだけ変わる
+            var text = new TextProperty { SelObj = name };
+            text.Show();
+            Check(text, "rdoSizeSmall");
+            ((NumericUpDown)Field(text, "nudFontSizeMax")).Value = 24;
+            ((CheckBox)Field(text, "chkBold")).Checked = true;
+            Click(text, "btnOK");
+            Assert.Equal(3, name.FontSize);
+            Assert.Equal(24, name.FontSizeMax);
+            Assert.Equal(System.Drawing.FontStyle.Bold, name.FonyStyle);
+
+            // 差出人項目: 電話番号を印刷に加えると連絡先欄に出る
+            ((CheckBox)Field(form, "checkBox_sender")).Checked = true;
+            InfoObj info = (InfoObj)form.AtenaData.SearchObj("InfoObj", true);
+            Answer(f => f is SenderForm, f =>
+            {
+                ((CheckBox)Field(f, "chkTel")).Checked = true;
+                Click(f, "btnCancel");
+            });
+            Click(form, "button_sender_item");
+            Assert.DoesNotContain("06-1234-5678", info.DrawText);
+
+            Answer(f => f is SenderForm, f =>
+            {
+                ((CheckBox)Field(f, "chkTel")).Checked = true;
+                Click(f, "btnOK");
+            });
+            Click(form, "button_sender_item");
+            Assert.Contains("06-1234-5678", info.DrawText);
+            form.Close();
+
+            // 差出人設定は閉じるときに保存され、次に読み込める
+            var loaded = new SenderPrintInfo();
+            loaded.Load();
+            Assert.True(loaded.bPrint);
+            Assert.True(loaded.bTel);
+        }
+
+        [Fact]
+        public void ChoiceDialogsGiveTheCodesFrmMainReads()
+        {
+            var cond = new frmPrnConditions();
+            cond.Show();
+            Click(cond, "btnOK");
+            // 既定は伝票の取引先: FrmMain は 1, 2, 4 以外をそう扱い、AddressForm は 3 以上で全ラベルに同じ宛名を刷る
+            Assert.Equal(3, cond.nSelect);
+            foreach (var pair in new[] { Tuple.Create("rdoSelect", 1), Tuple.Create("rdoAll", 2), Tuple.Create("rdoCompany", 4) })
+            {
+                cond = new frmPrnConditions();
+                cond.Show();
+                Check(cond, pair.Item1);
+                Click(cond, "btnOK");
+                Assert.Equal(pair.Item2, cond.nSelect);
+            }
+
+            var menu = new PrintMenu();
+            menu.Show();
+            Click(menu, "btnOK");
+            Assert.Equal(0, menu.Target);
+            menu = new PrintMenu();
+            menu.Show();
+            Check(menu, "rdoFax");
+            Click(menu, "btnOK");
+            Assert.Equal(2, menu.Target);
+        }
+    }
+}
