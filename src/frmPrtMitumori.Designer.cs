@@ -319,6 +319,7 @@ namespace EasyMit
             // 
             // dtpPayDate
             // 
+            this.dtpPayDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpPayDate.Location = new System.Drawing.Point(200, 19);
             this.dtpPayDate.Name = "dtpPayDate";
             this.dtpPayDate.Size = new System.Drawing.Size(150, 19);
