@@ -65,7 +65,8 @@ namespace EasyMit.Tests
         static List<string> WithDialogs(Action action, Action<Form> onDialog)
         {
             var seen = new List<string>();
-            var handled = new HashSet<Form>();
+            // forms left open before the action are not its dialogs
+            var handled = new HashSet<Form>(EnumerateForms());
             var timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
             {
