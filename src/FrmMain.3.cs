@@ -428,7 +428,8 @@ namespace EasyMit
       // Mouseホイールによるフォーカスの変更とコンボボックスの選択値変更を抑止します。
       // Mouseホイールは画面のスクロールにのみ作用するようにします。
 
-      (e as System.Windows.Forms.HandledMouseEventArgs).Handled = true;
+      // Mono passes a plain MouseEventArgs, which has no Handled.
+      if (e is System.Windows.Forms.HandledMouseEventArgs) (e as System.Windows.Forms.HandledMouseEventArgs).Handled = true;
   }
   protected override void Dispose(bool disposing)
   {
