@@ -1476,6 +1476,7 @@ namespace EasyMit
 
 		private void printDocument1_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
 		{
+			MonoGraphics.UseScreenResolution(printDocument1);
 		}
 
 		private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
@@ -1499,7 +1500,7 @@ namespace EasyMit
 			PrintRect.X = (int)(PrintRect.X * 25.4f / 100.0f);
 			PrintRect.Y = (int)(PrintRect.Y * 25.4f / 100.0f);
 
-			PrintRect.Width  = (int)(PrintRect.Width  / 25.4f / 100.0f);
+			PrintRect.Width  = (int)(PrintRect.Width  * 25.4f / 100.0f);
 			PrintRect.Height = (int)(PrintRect.Height * 25.4f / 100.0f);
 
 			if ( bTackSeal )

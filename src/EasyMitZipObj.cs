@@ -690,7 +690,7 @@ namespace EasyMit
 					}
 					else
 					{
-						e.DrawString(DataLine[j], DrawFont, sb, PointX, PointY, sf);
+						e.DrawVertical(DataLine[j], DrawFont, sb, PointX, PointY, sf);
 					}
 
 					PointY += size + VWidth;

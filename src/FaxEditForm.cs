@@ -168,7 +168,7 @@ namespace EasyMit
 		{
 			this.SetPrintData(this.nPrintIndex);
 			this.crmTemplate1.SetSyain("", 0f, 0f, 0f, 0f, 0f);
-			this.crmTemplate1.Print(e);
+			this.crmTemplate1.Print(MonoGraphics.PageInPoints(e, this.printDocument1));
 			if (this.CurPage + 1 < this.MaxPage)
 			{
 				e.HasMorePages = true;

@@ -144,7 +144,7 @@ namespace EasyMit
                 {
                     break;
                 }
-                g.DrawString(wLine, DrawFont, DrawBrush, DrawRect, strFormat);
+                g.DrawVertical(wLine, DrawFont, DrawBrush, DrawRect, strFormat);
                 if (FontSize < 3)
                 {
                     DrawRect.X -= feed;

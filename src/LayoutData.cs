@@ -22,6 +22,7 @@ namespace EasyMit
         public void DrawLabel(Graphics g, RectangleF outerBounds, RectangleF PrintArea, Boolean Printing)
         {
             float wRatio = 1;
+            MonoGraphics.LabelInPoints(g, Printing, ref outerBounds);
 
             var wX = outerBounds.Width;
             var wY = outerBounds.Height;

@@ -248,7 +248,7 @@ namespace EasyMit
                 {
                     // For vertical setting, StrConv with locale 1041 turns each character
                     // full-width so narrow characters line up in the column.
-                    g.DrawString(Strings.StrConv(CompanyName, VbStrConv.Wide, 1041), objFont, DrawBrush , px, py, strFormat);
+                    g.DrawVertical(Strings.StrConv(CompanyName, VbStrConv.Wide, 1041), objFont, DrawBrush , px, py, strFormat);
                     // Each column steps left by 1.25 character sizes and starts one size lower,
                     // which staggers company, division and title.
                     px -= size * 1.25F;
@@ -257,7 +257,7 @@ namespace EasyMit
                 // 事業部名
                 if (DivisionName != "")
                 {
-                    g.DrawString(Strings.StrConv(DivisionName, VbStrConv.Wide, 1041), objFont, DrawBrush, px, py, strFormat);
+                    g.DrawVertical(Strings.StrConv(DivisionName, VbStrConv.Wide, 1041), objFont, DrawBrush, px, py, strFormat);
                     px -= size * 1.25F;
                     py += size;
                 }
@@ -266,7 +266,7 @@ namespace EasyMit
                 if (PositionName.Length > 4)
                 {
                     py = DrawRect.Top;
-                    g.DrawString(Strings.StrConv(PositionName, VbStrConv.Wide, 1041), objFont, DrawBrush, px, py, strFormat);
+                    g.DrawVertical(Strings.StrConv(PositionName, VbStrConv.Wide, 1041), objFont, DrawBrush, px, py, strFormat);
                     px -= size * 2.5F;
 
                     // 名前
@@ -275,7 +275,7 @@ namespace EasyMit
                     py -= 0.5F;
                     for (int i = 0; i <= DrawText.Length - 1; i++)
                     {
-                        g.DrawString(Strings.StrConv(DrawText.Substring(i, 1), VbStrConv.Wide, 1041), objFont2, DrawBrush, px, py, strFormat);
+                        g.DrawVertical(Strings.StrConv(DrawText.Substring(i, 1), VbStrConv.Wide, 1041), objFont2, DrawBrush, px, py, strFormat);
                         py += div;
                     }
                 }
@@ -283,7 +283,7 @@ namespace EasyMit
                 {
                     px -= size * 0.6F;
                     py = DrawRect.Top;
-                    g.DrawString(Strings.StrConv(PositionName, VbStrConv.Wide, 1041), objFont, DrawBrush, px, py, strFormat);
+                    g.DrawVertical(Strings.StrConv(PositionName, VbStrConv.Wide, 1041), objFont, DrawBrush, px, py, strFormat);
                     px -= size * 0.6F;
                     // The name starts below the title, one title length plus 0.4 of a character
                     // further down.
@@ -295,7 +295,7 @@ namespace EasyMit
                     py -= 0.5F;
                     for (int i = 0; i <= DrawText.Length - 1; i++)
                     {
-                        g.DrawString(Strings.StrConv(DrawText.Substring(i, 1), VbStrConv.Wide, 1041), objFont2, DrawBrush, px, py, strFormat);
+                        g.DrawVertical(Strings.StrConv(DrawText.Substring(i, 1), VbStrConv.Wide, 1041), objFont2, DrawBrush, px, py, strFormat);
                         py += div;
                     }
                 }
@@ -465,7 +465,7 @@ namespace EasyMit
                 {
                     // A new brush is created for each character and never disposed.
                     SolidBrush DrawBrush = new SolidBrush(FontColor);
-                    g.DrawString(Strings.StrConv(text.Substring(i, 1), VbStrConv.Wide, 1041), objFont, DrawBrush, x, y, strFormat);
+                    g.DrawVertical(Strings.StrConv(text.Substring(i, 1), VbStrConv.Wide, 1041), objFont, DrawBrush, x, y, strFormat);
                     
                     y += divY;
                 }
@@ -748,7 +748,7 @@ namespace EasyMit
             if (text.Length == MaxSize) {
                 for (int i = 0; i <= text.Length - 1; i++)
                 {
-                    g.DrawString(Strings.StrConv(text.Substring(i, 1), VbStrConv.Wide, 1041), Font, DrawBrush, x, y, sf);
+                    g.DrawVertical(Strings.StrConv(text.Substring(i, 1), VbStrConv.Wide, 1041), Font, DrawBrush, x, y, sf);
                     y += size + spc;
                 }
             } else {
@@ -759,7 +759,7 @@ namespace EasyMit
 
                 for (int i = 0; i <= text.Length - 1; i++)
                 {
-                    g.DrawString(Strings.StrConv(text.Substring(i, 1), VbStrConv.Wide, 1041), Font, DrawBrush, x, y, sf);
+                    g.DrawVertical(Strings.StrConv(text.Substring(i, 1), VbStrConv.Wide, 1041), Font, DrawBrush, x, y, sf);
                     y += size + spc2;
                 }
             }

@@ -44,22 +44,6 @@ namespace EasyMit.Tests
             timer.Start();
         }
 
-        /// <summary>印刷で描いた郵便番号を順に記録する ZipObj。</summary>
-        class RecordingZip : ZipObj
-        {
-            public List<string> Drawn = new List<string>();
-
-            public RecordingZip(string[] ParamList) : base(ParamList)
-            {
-            }
-
-            public override void Draw(System.Drawing.Graphics e, float ratio, bool Printing)
-            {
-                if (Printing) Drawn.Add(DrawText);
-                base.Draw(e, ratio, Printing);
-            }
-        }
-
         static TypeOfCustomerInfo3 Customer(string name, string post, string addr, string tantou)
         {
             return new TypeOfCustomerInfo3 { Code = "", Name = name, Post = post, Addr1 = addr, Addr2 = "", Tel = "03-1111-2222",
@@ -131,11 +115,6 @@ namespace EasyMit.Tests
             Assert.True((bool)Field(form, "bTackSeal"));
             Assert.Equal(86.4f, form.AtenaData.LabelSize.Width, 3);
 
-            // 郵便番号は枠（矩形）の中に描かれ、libgdiplus はページ単位がミリのとき矩形に収まらない
-            // 文字を出さないので、PDF ではなく描いた番号そのものを記録して確かめる
-            var zip = new RecordingZip(form.AtenaData.SearchObj("ZipObj", false).ParamGet().Split(','));
-            form.AtenaData.ReplaceObj(zip);
-
             // 印刷: ページ設定に OK で答える
             string text = PrintedText(() =>
             {
@@ -146,7 +125,8 @@ namespace EasyMit.Tests
 
             Assert.Contains("株式会社山田商事", text);
             Assert.Contains("鈴木工業有限会社", text);
-            Assert.Equal(new[] { "1000001", "5300002" }, zip.Drawn);
+            Assert.Contains("1000001", text);
+            Assert.Contains("5300002", text);
             Assert.Contains("山田太郎様", text);
             Assert.Contains("東京都千代田区千代田", text);
         }
@@ -164,6 +144,7 @@ namespace EasyMit.Tests
             var doc = new TypeOfDocument7();
             EasyMitData.InitEnvData(ref env);
             EasyMitData.InitDocData(ref doc, ref env);
+            env.CompanyName = "送付元商会";
             var fax = new FaxEditForm { nSelect = kind.nSelect, DocData = doc, EnvInfo = env };
             fax.infoCustomeres = new List<TypeOfCustomerInfo3> { Customer("株式会社送付先", "150-0041", "東京都渋谷区神南", "佐藤一郎") };
             fax.Show();
@@ -182,6 +163,27 @@ namespace EasyMit.Tests
             Assert.Contains("株式会社送付先", text);
             Assert.Contains("佐藤一郎御中", text);
             Assert.Contains("〒150-0041", text);
+            Assert.Contains("送付元商会", text);
+        }
+
+        [Fact]
+        public void DefaultPostcardPrintsTheVerticalAddressNameAndSender()
+        {
+            // 既定の官製はがき 縦書き: 住所・氏名・差出人は縦書き（DirectionVertical）で描かれる
+            var form = OpenAddressForm(1, Customer("株式会社縦書商会", "060-0042", "北海道札幌市中央区大通西", "北野次郎"));
+            ((CheckBox)Field(form, "checkBox_sender")).Checked = true;
+            string text = PrintedText(() =>
+            {
+                Answer(f => !(f is AddressForm), f => f.DialogResult = DialogResult.OK);
+                Click(form, "button_print");
+            }, "address-postcard");
+            form.Close();
+
+            Assert.Contains("0600042", text);
+            Assert.Contains("北野次郎様", text);
+            Assert.Contains("株式会社縦書商会", text);
+            Assert.Contains("北海道札幌市中央区大通西", text);
+            Assert.Contains("差出商会", text);
         }
 
         [Fact]
