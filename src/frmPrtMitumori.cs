@@ -354,7 +354,7 @@ namespace EasyMit
         /// <summary>
         /// 会社名・所属・役職・担当者の行を作る。敬称はレイアウトにある行のうち、値のある最後の行に付ける
         /// </summary>
-        private static string NameLines(string prefix, TemplateInfo Template, string name, string belong, string position, string tantou, string keisho)
+        internal static string NameLines(string prefix, TemplateInfo Template, string name, string belong, string position, string tantou, string keisho)
         {
             string[] keys = { "-name", "-belong", "-position", "-tantou" };
             string[] vals = { name, belong, position, tantou };

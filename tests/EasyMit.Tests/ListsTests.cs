@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -148,6 +151,63 @@ namespace EasyMit.Tests
             Get<Button>(list, "btnOK").PerformClick();
             Assert.Equal(DialogResult.OK, list.DialogResult);
             Assert.Equal(new[] { "請求A", "請求C" }, list.SelectFiles);
+        }
+
+        /// <summary>pdftotext of the newest PDF (cups-pdf, ~/PDF) printed after since that holds marker, without white space.</summary>
+        static string PrintedText(DateTime since, string marker)
+        {
+            string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            for (int n = 0; n < 120; n++, System.Threading.Thread.Sleep(500))
+            {
+                foreach (string pdf in Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0])
+                {
+                    if (File.GetLastWriteTimeUtc(pdf) < since) continue;
+                    var psi = new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 };
+                    string text = string.Concat(Process.Start(psi).StandardOutput.ReadToEnd().Where(c => !char.IsWhiteSpace(c)));
+                    if (text.Contains(marker)) return text;
+                }
+            }
+            throw new Exception("no PDF printed with " + marker);
+        }
+
+        [Fact]
+        public void GouseiPrintsTheTotalOfBothInvoices()
+        {
+            string company = "合計商事" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            TypeOfDocument7 doc1 = EasyMitData.ReadDocument(SaveInvoice(company + "1", company, "令和8年12月1日", "1001", new[] { "りんご", "10", "100", "1,000" }, new[] { "みかん", "5", "200", "1,000" }));
+            TypeOfDocument7 doc2 = EasyMitData.ReadDocument(SaveInvoice(company + "2", company, "令和8年12月10日", "1002", new[] { "ぶどう", "3", "1,000", "3,000" }));
+            // Merged as FrmMain.btnReadGousei_Click does: the first invoice is the base, the second's lines follow its last line.
+            GouseiInfoData[] info = new GouseiInfoData[EasyMitData.TRANSACTION_DETAIL_NUM];
+            for (int j = 0; j < info.Length; j++) { info[j].Start = j == 0; info[j].Year = "2026/12/01"; info[j].ReceiptNo = "1001"; }
+            doc1.Detail[2] = doc2.Detail[0];
+            info[2] = new GouseiInfoData { Start = true, Year = "2026/12/10", ReceiptNo = "1002" };
+            string layout = Path.Combine(EasyMitData.GetLayoutFolderPath(), "GouSei", "Tate");
+            Directory.CreateDirectory(layout);
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(frmGousei).Assembly.Location), "用紙情報", "合計請求書標準.tpf"), Path.Combine(layout, "合計請求書標準.tpf"), true);
+
+            // Closing without printing: FrmMain then leaves the history alone.
+            var closed = new frmGousei { DocData = doc1, GouseiInfo = info, GouseiFormat = 0 };
+            closed.Show();
+            Application.DoEvents();
+            Get<RadioButton>(closed, "rbtGouseiDetail").Checked = true;
+            Get<Button>(closed, "btnClose").PerformClick();
+            Assert.False(closed.bPrinted);
+            Assert.Equal(1, closed.GouseiFormat);
+
+            var form = new frmGousei { DocData = doc1, GouseiInfo = info, GouseiFormat = 0 };
+            form.Show();
+            Application.DoEvents();
+            Assert.Equal("5,500", Get<TextBox>(form, "tbxKonkai").Text);
+            DateTime since = DateTime.UtcNow.AddSeconds(-1);
+            Get<Button>(form, "btnPrint").PerformClick();
+            Assert.True(form.bPrinted);
+            string text = PrintedText(since, company);
+            Assert.Contains("合計請求書", text);
+            Assert.Contains("今回御請求額", text);
+            Assert.Contains("5,500", text);
+            Assert.Contains("2026/12/01No.1001御買上2,000", text);
+            Assert.Contains("2026/12/10No.1002御買上3,000", text);
+            form.Close();
         }
     }
 }
