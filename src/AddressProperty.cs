@@ -81,8 +81,9 @@ namespace EasyMit
 				bTateFont=true;
 			}
 
-			// FindString matches by prefix and returns -1 when nothing matches, which leaves no
-			// item selected.
+			// FindString matches by prefix. A font that is not installed is added to the list, so
+			// that OK keeps it.
+			if (comboBox_fontname.FindString(fname) < 0) comboBox_fontname.Items.Insert(0, fname);
 			comboBox_fontname.SelectedIndex = comboBox_fontname.FindString(fname);
 
 			checkBox_bold.Checked =( SelObj.FonyStyle & FontStyle.Bold)!=0;

@@ -16,7 +16,14 @@ namespace ExtensibleDialogs
             this.owner = owner;
             dialog.DefaultExt = defExt;
             dialog.FileName = initialFile;
-            dialog.Filter = filter.TrimEnd('\0').Replace('\0', '|');
+            // Win32 形式の NUL 区切りを "|" 区切りに。Windows と同じく大文字小文字を区別しないよう、
+            // 拡張子のパターンには小文字の形も加える
+            string[] parts = filter.TrimEnd('\0').Split('\0');
+            for (int i = 1; i < parts.Length; i += 2)
+            {
+                parts[i] += ";" + parts[i].ToLower();
+            }
+            dialog.Filter = string.Join("|", parts);
             dialog.Title = title;
         }
 

@@ -227,6 +227,18 @@ namespace EasyMit.Tests
         }
 
         [Fact]
+        public void AddressDialogKeepsAFontThatIsNotInstalled()
+        {
+            var addr = new AddrObj { FontName = "ＭＳ 明朝" };
+            var dlg = new AddressProperty { SelObj = addr };
+            dlg.Show();
+            ((CheckBox)Field(dlg, "checkBox_bold")).Checked = true;
+            Click(dlg, "button_OK");
+            Assert.Equal("ＭＳ 明朝", addr.FontName);
+            Assert.Equal(System.Drawing.FontStyle.Bold, addr.FonyStyle);
+        }
+
+        [Fact]
         public void NameAndSenderDialogsEditInPlaceAndSenderSettingsAreSaved()
         {
             var form = OpenAddressForm(3, Customer("氏名設定テスト", "100-0001", "東京都", ""));
