@@ -42,53 +42,6 @@ namespace EasyMit.Tests
         }
 
         [Fact]
-        public void ListShowsTotalAndOpensTheChosenInvoiceReadOnly()
-        {
-            string company = "一覧商事" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            string p1 = SaveInvoice(company + "1", company, "令和8年12月1日", "1001", new[] { "りんご", "10", "100", "1,000" }, new[] { "みかん", "5", "200", "1,000" });
-            string p2 = SaveInvoice(company + "2", company, "令和8年12月10日", "1002", new[] { "ぶどう", "3", "1,000", "3,000" });
-            DataTable dt = new DataTable();
-            foreach (string c in new[] { "発行日", "取引先コード", "取引先名", "伝票番号", "金額" }) dt.Columns.Add(c);
-            dt.Rows.Add("令和8年12月1日", "", company, "1001", "2,200");
-            dt.Rows.Add("令和8年12月10日", "", company, "1002", "3,300");
-
-            var list = new frmListShousai { strGoukei = "5,500", nType = 1, dt = dt, nSelectIndex = 0, GridViewWidth = new int[11] };
-            list.GridViewWidth[0] = -1;
-            list.Show();
-            Application.DoEvents();
-            Assert.Equal("請求書一覧", list.Text);
-            Assert.Equal("5,500", Get<Label>(list, "lblGoukei").Text);
-            DataGridView grid = Get<DataGridView>(list, "dataGridView1");
-            Assert.Equal("3,300", grid[4, 1].Value);
-            grid.CurrentCell = grid[0, 1];
-            Get<Button>(list, "btnShousai").PerformClick();
-            Assert.Equal(DialogResult.OK, list.DialogResult);
-            Assert.Equal(1, list.nSelectIndex);
-            Assert.NotEqual(-1, list.GridViewWidth[0]);
-
-            var view = new FrmSyousai { StrCurFileName = p2 };
-            view.Show();
-            Application.DoEvents();
-            Assert.Equal("1002", Get<TextBox>(view, "tbxReceiptNo").Text);
-            Assert.Equal(1, Get<DataGridView>(view, "dataGridView1").Rows.Count);
-            Assert.Equal("ぶどう", Get<DataGridView>(view, "dataGridView1")[1, 0].Value);
-            Assert.Equal("3,000", Get<TextBox>(view, "tbxSyoukei").Text);
-            Assert.Equal("3,300", Get<TextBox>(view, "tbxGoukei").Text);
-            Assert.True(Get<TextBox>(view, "tbxGoukei").ReadOnly);
-            view.Close();
-
-            // Retry takes the caller back to the conditions; the selection comes back in as given.
-            var again = new frmListShousai { strGoukei = "5,500", nType = 2, dt = dt, nSelectIndex = 1 };
-            again.Show();
-            Application.DoEvents();
-            Assert.Equal("見積書一覧", again.Text);
-            Assert.Equal(1, Get<DataGridView>(again, "dataGridView1").CurrentRow.Index);
-            Get<Button>(again, "btnRetry").PerformClick();
-            Application.DoEvents();
-            Assert.Equal(DialogResult.Retry, again.DialogResult);
-        }
-
-        [Fact]
         public void ConditionsGiveWholeMonthsOrTheRangeTyped()
         {
             DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
@@ -170,44 +123,196 @@ namespace EasyMit.Tests
             throw new Exception("no PDF printed with " + marker);
         }
 
-        [Fact]
-        public void GouseiPrintsTheTotalOfBothInvoices()
+        /// <summary>Two invoices of one customer dated May 2003 (平成15年), saved and recorded in FrmMain's history as a save does.</summary>
+        static string[] SaveTwoInvoices(FrmMain main, string company)
         {
-            string company = "合計商事" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            TypeOfDocument7 doc1 = EasyMitData.ReadDocument(SaveInvoice(company + "1", company, "令和8年12月1日", "1001", new[] { "りんご", "10", "100", "1,000" }, new[] { "みかん", "5", "200", "1,000" }));
-            TypeOfDocument7 doc2 = EasyMitData.ReadDocument(SaveInvoice(company + "2", company, "令和8年12月10日", "1002", new[] { "ぶどう", "3", "1,000", "3,000" }));
-            // Merged as FrmMain.btnReadGousei_Click does: the first invoice is the base, the second's lines follow its last line.
-            GouseiInfoData[] info = new GouseiInfoData[EasyMitData.TRANSACTION_DETAIL_NUM];
-            for (int j = 0; j < info.Length; j++) { info[j].Start = j == 0; info[j].Year = "2026/12/01"; info[j].ReceiptNo = "1001"; }
-            doc1.Detail[2] = doc2.Detail[0];
-            info[2] = new GouseiInfoData { Start = true, Year = "2026/12/10", ReceiptNo = "1002" };
-            string layout = Path.Combine(EasyMitData.GetLayoutFolderPath(), "GouSei", "Tate");
+            DataTable hist = Get<DataTable>(main, "dtHistory");
+            hist.Rows.Clear();
+            string[] names = { company + "1", company + "2" };
+            SaveInvoice(names[0], company, "平成15年5月1日", "1001", new[] { "りんご", "10", "100", "1,000" }, new[] { "みかん", "5", "200", "1,000" });
+            SaveInvoice(names[1], company, "平成15年5月10日", "1002", new[] { "ぶどう", "3", "1,000", "3,000" });
+            foreach (string[] r in new[] { new[] { names[0], "03/05/01", "2,200" }, new[] { names[1], "03/05/10", "3,300" } })
+            {
+                DataRow row = hist.NewRow();
+                foreach (DataColumn c in hist.Columns) row[c] = "";
+                row["ファイル名"] = r[0];
+                row["会社名"] = company;
+                row["請求"] = r[1];
+                row["伝票日付"] = r[1];
+                row["合計金額"] = r[2];
+                hist.Rows.Add(row);
+            }
+            return names;
+        }
+
+        /// <summary>Sets a condition dialog to one customer (picked next) or all customers and the range typed, then OK.</summary>
+        static void Conditions(Form f, DateTime start, DateTime end, bool one = false)
+        {
+            Get<RadioButton>(f, one ? "rbtKobetsu" : "rbtAll").Checked = true;
+            Get<RadioButton>(f, "rbtRange").Checked = true;
+            Get<DateTimePicker>(f, "dtpStart").Value = start;
+            Get<DateTimePicker>(f, "dtpEnd").Value = end;
+            Get<Button>(f, "btnOK").PerformClick();
+        }
+
+        static string MessageText(Form box) =>
+            string.Join(" ", box.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(box)));
+
+        /// <summary>Runs a FrmMain handler under the program's own culture (ja-JP: the history's yy/MM/dd dates).</summary>
+        static List<string> RunJapanese(FrmMain main, string handler, Action<Form> onDialog)
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ja-JP");
+            try
+            {
+                return MainWindowTests.WithDialogs(() => typeof(FrmMain).GetMethod(handler, Any).Invoke(main, new object[] { null, EventArgs.Empty }), onDialog);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void ListOfOneCustomersInvoicesShowsTheirTotalAndOpensOne()
+        {
+            FrmMain main = MainWindowTests.Open();
+            string company = "一覧商事" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            SaveTwoInvoices(main, company);
+            // Another customer's invoice in the same month, and both customers in the customer list.
+            SaveInvoice(company + "他", "他社" + company, "平成15年5月2日", "2001", new[] { "もも", "1", "5,000", "5,000" });
+            DataTable hist = Get<DataTable>(main, "dtHistory");
+            hist.Rows.Add(company + "他", "", "", "", "03/05/02", "", "", "", "", "他社" + company, "", "03/05/02", "5,500");
+            DataTable customers = Get<DataTable>(main, "dtCustomer");
+            foreach (string name in new[] { "他社" + company, company })
+            {
+                DataRow c = customers.NewRow();
+                c[0] = "";
+                c[1] = name;
+                customers.Rows.Add(c);
+            }
+            int conditions = 0, lists = 0;
+            string total = null, opened = null, openedTotal = null, notFound = null;
+            int reselected = -1, picked = 0;
+            List<string> seen = RunJapanese(main, "btnPrt40_Click", f =>
+            {
+                if (f is frmListConditions)
+                {
+                    conditions++;
+                    if (conditions == 1) Conditions(f, new DateTime(2003, 5, 1), new DateTime(2003, 5, 31), true);
+                    else if (conditions == 2) Conditions(f, new DateTime(1990, 1, 1), new DateTime(1990, 1, 31));
+                    else Get<Button>(f, "btnCancel").PerformClick();
+                }
+                else if (f is frmListShousai list)
+                {
+                    lists++;
+                    DataGridView grid = Get<DataGridView>(list, "dataGridView1");
+                    if (lists == 1)
+                    {
+                        total = list.strGoukei;
+                        grid.CurrentCell = grid[0, 1];
+                        Get<Button>(list, "btnShousai").PerformClick();
+                    }
+                    else
+                    {
+                        // Back from the detail view: the last choice is still selected; Retry goes back to the conditions.
+                        reselected = grid.CurrentRow.Index;
+                        Get<Button>(list, "btnRetry").PerformClick();
+                    }
+                }
+                else if (f is frmEnvCustomer pick)
+                {
+                    DataGridView grid = Get<DataGridView>(pick, "dataGridView1");
+                    picked = grid.Rows.Count;
+                    foreach (DataGridViewRow row in grid.Rows)
+                        if (row.Cells[1].Value.ToString() == company) grid.CurrentCell = row.Cells[1];
+                    Get<Button>(pick, "btnSelect").PerformClick();
+                }
+                else if (f is FrmSyousai view)
+                {
+                    opened = Get<TextBox>(view, "tbxReceiptNo").Text;
+                    openedTotal = Get<TextBox>(view, "tbxGoukei").Text;
+                    Get<Button>(view, "btnEnd").PerformClick();
+                }
+                else
+                {
+                    notFound = MessageText(f);
+                    f.Close();
+                }
+            });
+            MainWindowTests.Close(main);
+            Assert.Equal(new[] { "frmListConditions", "frmEnvCustomer", "frmListShousai", "FrmSyousai", "frmListShousai", "frmListConditions", "MessageBox", "frmListConditions" }, seen);
+            Assert.Equal(2, picked);
+            // Only the chosen customer's: 2,000 + 10% and 3,000 + 10%; the list sums the totals with tax, not the subtotals.
+            Assert.Equal("5,500", total);
+            Assert.Equal("1002", opened);
+            Assert.Equal("3,300", openedTotal);
+            Assert.Equal(1, reselected);
+            Assert.Contains("指定条件のデータは見つかりませんでした。", notFound);
+        }
+
+        [Fact]
+        public void TotalInvoiceOfTwoInvoicesPrintsTheirSumAndMarksThemInTheHistory()
+        {
+            string layout = Path.Combine(EasyMitData.GetLayoutFolderPath(), "GouSeiDetail", "Tate");
             Directory.CreateDirectory(layout);
-            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(frmGousei).Assembly.Location), "用紙情報", "合計請求書標準.tpf"), Path.Combine(layout, "合計請求書標準.tpf"), true);
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(frmGousei).Assembly.Location), "用紙情報", "合計請求書詳細標準.tpf"), Path.Combine(layout, "合計請求書詳細標準.tpf"), true);
+            FrmMain main = MainWindowTests.Open();
+            string company = "合計商事" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string[] names = SaveTwoInvoices(main, company);
+            DataTable hist = Get<DataTable>(main, "dtHistory");
+            string shownTotal = null;
+            bool print = false, detailKept = false;
+            Action<Form> onDialog = f =>
+            {
+                if (f is FormGouseiConditiions)
+                {
+                    Conditions(f, new DateTime(2003, 5, 1), new DateTime(2003, 5, 31));
+                }
+                else if (f is FrmListGousei list)
+                {
+                    DataGridView grid = Get<DataGridView>(list, "dataGridView1");
+                    foreach (DataGridViewRow row in grid.Rows) row.Cells[0].Value = true;
+                    Get<Button>(list, "btnOK").PerformClick();
+                }
+                else if (f is frmGousei gousei)
+                {
+                    shownTotal = Get<TextBox>(gousei, "tbxKonkai").Text;
+                    if (print)
+                    {
+                        detailKept = Get<RadioButton>(gousei, "rbtGouseiDetail").Checked;
+                        Get<Button>(gousei, "btnPrint").PerformClick();
+                    }
+                    else
+                    {
+                        Get<RadioButton>(gousei, "rbtGouseiDetail").Checked = true;
+                    }
+                    Get<Button>(gousei, "btnClose").PerformClick();
+                }
+                else
+                {
+                    f.Close();
+                }
+            };
+            // Closed without printing: the history stays as it was, the format chosen is kept.
+            Assert.Equal(new[] { "FormGouseiConditiions", "FrmListGousei", "frmGousei" }, RunJapanese(main, "btnReadGousei_Click", onDialog));
+            Assert.Equal("5,500", shownTotal);
+            Assert.Equal("", hist.Select("[ファイル名] = '" + names[0] + "'")[0]["合計請求"]);
 
-            // Closing without printing: FrmMain then leaves the history alone.
-            var closed = new frmGousei { DocData = doc1, GouseiInfo = info, GouseiFormat = 0 };
-            closed.Show();
-            Application.DoEvents();
-            Get<RadioButton>(closed, "rbtGouseiDetail").Checked = true;
-            Get<Button>(closed, "btnClose").PerformClick();
-            Assert.False(closed.bPrinted);
-            Assert.Equal(1, closed.GouseiFormat);
-
-            var form = new frmGousei { DocData = doc1, GouseiInfo = info, GouseiFormat = 0 };
-            form.Show();
-            Application.DoEvents();
-            Assert.Equal("5,500", Get<TextBox>(form, "tbxKonkai").Text);
+            print = true;
             DateTime since = DateTime.UtcNow.AddSeconds(-1);
-            Get<Button>(form, "btnPrint").PerformClick();
-            Assert.True(form.bPrinted);
+            RunJapanese(main, "btnReadGousei_Click", onDialog);
+            MainWindowTests.Close(main);
+            Assert.True(detailKept);
+            foreach (string name in names)
+            {
+                Assert.Equal(EasyMitData.GetYYMMDD(), hist.Select("[ファイル名] = '" + name + "'")[0]["合計請求"]);
+            }
             string text = PrintedText(since, company);
-            Assert.Contains("合計請求書", text);
             Assert.Contains("今回御請求額", text);
             Assert.Contains("5,500", text);
-            Assert.Contains("2026/12/01No.1001御買上2,000", text);
-            Assert.Contains("2026/12/10No.1002御買上3,000", text);
-            form.Close();
+            Assert.Contains("No.1001りんご", text);
+            Assert.Contains("No.1002ぶどう", text);
         }
     }
 }

@@ -31,9 +31,9 @@ namespace EasyMit.Tests
         }
 
         /// <summary>Writes the settings the program reads at start, then opens the window as Program.Main does.</summary>
-        delegate void EnvSetup(ref TypeOfEnvironment7 env);
+        internal delegate void EnvSetup(ref TypeOfEnvironment7 env);
 
-        static FrmMain Open(EnvSetup setup = null)
+        internal static FrmMain Open(EnvSetup setup = null)
         {
             var env = new TypeOfEnvironment7();
             EasyMitData.InitEnvData(ref env);
@@ -47,7 +47,7 @@ namespace EasyMit.Tests
         }
 
         /// <summary>Closes the window without its "unsaved data" question.</summary>
-        static void Close(FrmMain form)
+        internal static void Close(FrmMain form)
         {
             form.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), form, "FrmMain_FormClosing");
             form.Close();
@@ -62,7 +62,7 @@ namespace EasyMit.Tests
         /// Runs action while a timer hands every dialog that opens to onDialog (which must close it);
         /// returns the dialogs' type names in the order they opened (Mono's message box as "MessageBox").
         /// </summary>
-        static List<string> WithDialogs(Action action, Action<Form> onDialog)
+        internal static List<string> WithDialogs(Action action, Action<Form> onDialog)
         {
             var seen = new List<string>();
             // forms left open before the action are not its dialogs
