@@ -19,4 +19,5 @@ if [ -z "${DISPLAY:-}" ]; then
     export DISPLAY=":$(cat "$log")"
     echo "virtual display $DISPLAY"
 fi
-mono "$exe" "$@"
+# the program runs in the Japanese culture, as on a Japanese Windows (dates such as yy/MM/dd)
+LANG=ja_JP.UTF-8 mono "$exe" "$@"

@@ -158,19 +158,9 @@ namespace EasyMit.Tests
         static string MessageText(Form box) =>
             string.Join(" ", box.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(box)));
 
-        /// <summary>Runs a FrmMain handler under the program's own culture (ja-JP: the history's yy/MM/dd dates).</summary>
-        static List<string> RunJapanese(FrmMain main, string handler, Action<Form> onDialog)
+        static List<string> Run(FrmMain main, string handler, Action<Form> onDialog)
         {
-            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ja-JP");
-            try
-            {
-                return MainWindowTests.WithDialogs(() => typeof(FrmMain).GetMethod(handler, Any).Invoke(main, new object[] { null, EventArgs.Empty }), onDialog);
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            }
+            return MainWindowTests.WithDialogs(() => typeof(FrmMain).GetMethod(handler, Any).Invoke(main, new object[] { null, EventArgs.Empty }), onDialog);
         }
 
         [Fact]
@@ -194,7 +184,7 @@ namespace EasyMit.Tests
             int conditions = 0, lists = 0;
             string total = null, opened = null, openedTotal = null, notFound = null;
             int reselected = -1, picked = 0;
-            List<string> seen = RunJapanese(main, "btnPrt40_Click", f =>
+            List<string> seen = Run(main, "btnPrt40_Click", f =>
             {
                 if (f is frmListConditions)
                 {
@@ -295,13 +285,13 @@ namespace EasyMit.Tests
                 }
             };
             // Closed without printing: the history stays as it was, the format chosen is kept.
-            Assert.Equal(new[] { "FormGouseiConditiions", "FrmListGousei", "frmGousei" }, RunJapanese(main, "btnReadGousei_Click", onDialog));
+            Assert.Equal(new[] { "FormGouseiConditiions", "FrmListGousei", "frmGousei" }, Run(main, "btnReadGousei_Click", onDialog));
             Assert.Equal("5,500", shownTotal);
             Assert.Equal("", hist.Select("[ファイル名] = '" + names[0] + "'")[0]["合計請求"]);
 
             print = true;
             DateTime since = DateTime.UtcNow.AddSeconds(-1);
-            RunJapanese(main, "btnReadGousei_Click", onDialog);
+            Run(main, "btnReadGousei_Click", onDialog);
             MainWindowTests.Close(main);
             Assert.True(detailKept);
             foreach (string name in names)
