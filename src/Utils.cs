@@ -484,6 +484,21 @@ namespace EasyMit
             }
         }
 
+        //フォント名コンボボックスにインストール済みのフォントを並べ、fontNameを選ぶ
+        //（インストールされていないフォント名（ＭＳ 明朝など）もそのまま残せるよう先頭に加える）
+        public static void SetFontNameCombo(ComboBox cmbFontName, string fontName)
+        {
+            foreach (FontFamily fam in new System.Drawing.Text.InstalledFontCollection().Families)
+            {
+                cmbFontName.Items.Add(fam.Name);
+            }
+            if (cmbFontName.FindStringExact(fontName) < 0)
+            {
+                cmbFontName.Items.Insert(0, fontName);
+            }
+            cmbFontName.SelectedIndex = cmbFontName.FindStringExact(fontName);
+        }
+
         //税率コンボボックスの選択内容を明細行に反映する
         public static void GetTaxComboToDetail(ComboBox combo, TypeOfDocument7 DocData, TypeOfEnvironment7 EnvInfo, int pos, int num)
         {

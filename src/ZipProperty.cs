@@ -19,17 +19,7 @@ namespace EasyMit
 
         private void ZipProperty_Load(object sender, EventArgs e)
         {
-            System.Drawing.Text.InstalledFontCollection fonts = new System.Drawing.Text.InstalledFontCollection();
-            foreach (FontFamily fam in fonts.Families)
-            {
-                cmbFontName.Items.Add(fam.Name);
-            }
-            // インストールされていないフォント名（ＭＳ 明朝など）もそのまま残せるよう先頭に加える
-            if (cmbFontName.FindStringExact(SelObj.FontName) < 0)
-            {
-                cmbFontName.Items.Insert(0, SelObj.FontName);
-            }
-            cmbFontName.SelectedIndex = cmbFontName.FindStringExact(SelObj.FontName);
+            Utils.SetFontNameCombo(cmbFontName, SelObj.FontName);
 
             chkBold.Checked = (SelObj.FonyStyle & FontStyle.Bold) != 0;
             chkItalic.Checked = (SelObj.FonyStyle & FontStyle.Italic) != 0;
