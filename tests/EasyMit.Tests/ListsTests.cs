@@ -106,7 +106,8 @@ namespace EasyMit.Tests
             Assert.Equal(new[] { "請求A", "請求C" }, list.SelectFiles);
         }
 
-        /// <summary>pdftotext of the newest PDF (cups-pdf, ~/PDF) printed after since that holds marker, without white space.</summary>
+        /// <summary>pdftotext -layout of the newest PDF (cups-pdf, ~/PDF) printed after since that holds marker, without white space
+        /// (in the page's line order: without -layout, pdftotext may put a heading's second part after the lines below it).</summary>
         static string PrintedText(DateTime since, string marker)
         {
             string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
@@ -115,7 +116,7 @@ namespace EasyMit.Tests
                 foreach (string pdf in Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0])
                 {
                     if (File.GetLastWriteTimeUtc(pdf) < since) continue;
-                    var psi = new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 };
+                    var psi = new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 };
                     string text = string.Concat(Process.Start(psi).StandardOutput.ReadToEnd().Where(c => !char.IsWhiteSpace(c)));
                     if (text.Contains(marker)) return text;
                 }
