@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static EasyMit.Tests.Ui;
 
 namespace EasyMit.Tests
 {
@@ -21,28 +18,7 @@ namespace EasyMit.Tests
             AppBase.EndWithSeparator();
         }
 
-        static object Field(object o, string name) =>
-            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-
-        static void Click(object form, string button) => ((Button)Field(form, button)).PerformClick();
-
-        static void Check(object form, string radio) => ((RadioButton)Field(form, radio)).Checked = true;
-
-        /// <summary>次に開いたモーダルの画面を match で見つけて act で答える。</summary>
-        static void Answer(Func<Form, bool> match, Action<Form> act)
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && match(x));
-                if (f != null)
-                {
-                    timer.Stop();
-                    act(f);
-                }
-            };
-            timer.Start();
-        }
+        static void Check(object form, string radio) => Get<RadioButton>(form, radio).Checked = true;
 
         static TypeOfCustomerInfo3 Customer(string name, string post, string addr, string tantou)
         {
@@ -65,37 +41,6 @@ namespace EasyMit.Tests
             return form;
         }
 
-        /// <summary>
-        /// action の印刷で PDF プリンタ（~/PDF）に出た新しいファイルの文字を、空白を除いて返す。
-        /// </summary>
-        static string PrintedText(Action action, string pngName)
-        {
-            string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-            Directory.CreateDirectory(dir);
-            var before = new HashSet<string>(Directory.GetFiles(dir, "*.pdf"));
-            action();
-            string pdf = null;
-            for (int i = 0; i < 600 && pdf == null; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-                pdf = Directory.GetFiles(dir, "*.pdf").FirstOrDefault(f => !before.Contains(f));
-            }
-            Assert.NotNull(pdf);
-            long size = -1;
-            while (size != new FileInfo(pdf).Length)
-            {
-                size = new FileInfo(pdf).Length;
-                Thread.Sleep(500);
-            }
-            // 目で確かめられるよう1ページ目の画像も残す
-            Process.Start("pdftoppm", $"-r 50 -png -singlefile \"{pdf}\" /tmp/{pngName}").WaitForExit();
-            var p = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-            string text = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return new string(text.Where(c => !char.IsWhiteSpace(c)).ToArray());
-        }
-
         [Fact]
         public void LabelsForTwoCustomersPrintOnTheSheetChosenInLayoutForm()
         {
@@ -103,24 +48,21 @@ namespace EasyMit.Tests
                 Customer("株式会社山田商事", "100-0001", "東京都千代田区千代田一丁目", "山田太郎"),
                 Customer("鈴木工業有限会社", "530-0002", "大阪府大阪市北区曽根崎二丁目", "鈴木花子"));
             // 既定は官製はがき
-            Assert.False((bool)Field(form, "bTackSeal"));
+            Assert.False(Get<bool>(form, "bTackSeal"));
 
             // 宛名用紙に変更: LayoutForm でラベル用紙を選ぶ
-            Answer(f => f is LayoutForm, f =>
+            WhenShown<LayoutForm>(f =>
             {
-                ((ComboBox)Field(f, "cmbGroup")).SelectedItem = "ラベル用紙";
+                Get<ComboBox>(f, "cmbGroup").SelectedItem = "ラベル用紙";
                 Click(f, "btnOK");
             });
             Click(form, "button_layout");
-            Assert.True((bool)Field(form, "bTackSeal"));
+            Assert.True(Get<bool>(form, "bTackSeal"));
             Assert.Equal(86.4f, form.AtenaData.LabelSize.Width, 3);
 
             // 印刷: ページ設定に OK で答える
-            string text = PrintedText(() =>
-            {
-                Answer(f => !(f is AddressForm), f => f.DialogResult = DialogResult.OK);
-                Click(form, "button_print");
-            }, "address-labels");
+            string text = PdfText(PrintedPdf(() =>
+                WithDialogs(() => Click(form, "button_print"), f => f.DialogResult = DialogResult.OK), "株式会社山田商事"));
             form.Close();
 
             Assert.Contains("株式会社山田商事", text);
@@ -151,11 +93,8 @@ namespace EasyMit.Tests
             Application.DoEvents();
             Assert.Equal("書類送付状編集", fax.Text);
 
-            string text = PrintedText(() =>
-            {
-                Answer(f => !(f is FaxEditForm), f => f.DialogResult = DialogResult.OK);
-                Click(fax, "button_print");
-            }, "fax-cover");
+            string text = PdfText(PrintedPdf(() =>
+                WithDialogs(() => Click(fax, "button_print"), f => f.DialogResult = DialogResult.OK), "株式会社送付先"));
             Assert.Equal(DialogResult.OK, fax.DialogResult);
             fax.Close();
 
@@ -171,12 +110,9 @@ namespace EasyMit.Tests
         {
             // 既定の官製はがき 縦書き: 住所・氏名・差出人は縦書き（DirectionVertical）で描かれる
             var form = OpenAddressForm(1, Customer("株式会社縦書商会", "060-0042", "北海道札幌市中央区大通西", "北野次郎"));
-            ((CheckBox)Field(form, "checkBox_sender")).Checked = true;
-            string text = PrintedText(() =>
-            {
-                Answer(f => !(f is AddressForm), f => f.DialogResult = DialogResult.OK);
-                Click(form, "button_print");
-            }, "address-postcard");
+            Get<CheckBox>(form, "checkBox_sender").Checked = true;
+            string text = PdfText(PrintedPdf(() =>
+                WithDialogs(() => Click(form, "button_print"), f => f.DialogResult = DialogResult.OK), "株式会社縦書商会"));
             form.Close();
 
             Assert.Contains("0600042", text);
@@ -193,18 +129,18 @@ namespace EasyMit.Tests
             ZipObj zip = (ZipObj)form.AtenaData.SearchObj("ZipObj", true);
             Assert.Equal(1, zip.DrawMode);
 
-            Answer(f => f is ZipProperty, f =>
+            WhenShown<ZipProperty>(f =>
             {
                 Check(f, "rdoFrameHyphen");
                 Check(f, "rdoPrintShift");
                 Click(f, "btnCancel");
             });
-            ((CheckBox)Field(form, "checkBox_sender")).Checked = true;
+            Get<CheckBox>(form, "checkBox_sender").Checked = true;
             Click(form, "button_sender_zip");
             Assert.Equal(1, zip.DrawMode);
             Assert.Equal(0, zip.ZipPrintMode);
 
-            Answer(f => f is ZipProperty, f =>
+            WhenShown<ZipProperty>(f =>
             {
                 Check(f, "rdoFrameHyphen");
                 Check(f, "rdoPrintShift");
@@ -232,7 +168,7 @@ namespace EasyMit.Tests
             var addr = new AddrObj { FontName = "ＭＳ 明朝" };
             var dlg = new AddressProperty { SelObj = addr };
             dlg.Show();
-            ((CheckBox)Field(dlg, "checkBox_bold")).Checked = true;
+            Get<CheckBox>(dlg, "checkBox_bold").Checked = true;
             Click(dlg, "button_OK");
             Assert.Equal("ＭＳ 明朝", addr.FontName);
             Assert.Equal(System.Drawing.FontStyle.Bold, addr.FonyStyle);
@@ -254,27 +190,27 @@ namespace EasyMit.Tests
             var text = new TextProperty { SelObj = name };
             text.Show();
             Check(text, "rdoSizeSmall");
-            ((NumericUpDown)Field(text, "nudFontSizeMax")).Value = 24;
-            ((CheckBox)Field(text, "chkBold")).Checked = true;
+            Get<NumericUpDown>(text, "nudFontSizeMax").Value = 24;
+            Get<CheckBox>(text, "chkBold").Checked = true;
             Click(text, "btnOK");
             Assert.Equal(3, name.FontSize);
             Assert.Equal(24, name.FontSizeMax);
             Assert.Equal(System.Drawing.FontStyle.Bold, name.FonyStyle);
 
             // 差出人項目: 電話番号を印刷に加えると連絡先欄に出る
-            ((CheckBox)Field(form, "checkBox_sender")).Checked = true;
+            Get<CheckBox>(form, "checkBox_sender").Checked = true;
             InfoObj info = (InfoObj)form.AtenaData.SearchObj("InfoObj", true);
-            Answer(f => f is SenderForm, f =>
+            WhenShown<SenderForm>(f =>
             {
-                ((CheckBox)Field(f, "chkTel")).Checked = true;
+                Get<CheckBox>(f, "chkTel").Checked = true;
                 Click(f, "btnCancel");
             });
             Click(form, "button_sender_item");
             Assert.DoesNotContain("06-1234-5678", info.DrawText);
 
-            Answer(f => f is SenderForm, f =>
+            WhenShown<SenderForm>(f =>
             {
-                ((CheckBox)Field(f, "chkTel")).Checked = true;
+                Get<CheckBox>(f, "chkTel").Checked = true;
                 Click(f, "btnOK");
             });
             Click(form, "button_sender_item");

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using EasyMit.CRMDataSetTableAdapters;
 using EasyMit.Properties;
@@ -9,19 +8,6 @@ using Xunit;
 
 namespace EasyMit.Tests
 {
-    /// <summary>
-    /// The program reads files beside the exe as BaseDirectory + name, as Windows and Mono's own
-    /// domain give it with a closing separator; xunit's test domain gives it without one.
-    /// </summary>
-    internal static class AppBase
-    {
-        public static void EndWithSeparator()
-        {
-            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
-            if (!setup.ApplicationBase.EndsWith("/")) setup.ApplicationBase += "/";
-        }
-    }
-
     /// <summary>CRM.mdb (the stand-in engine's file) read by the address-label customer list.</summary>
     public class CrmTests
     {
@@ -30,11 +16,6 @@ namespace EasyMit.Tests
         static CrmTests()
         {
             AppBase.EndWithSeparator();
-        }
-
-        private static DataGridView Grid(frmPrnCustomer form)
-        {
-            return (DataGridView)typeof(frmPrnCustomer).GetField("dataGridView1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         private static void InsertCustomer(CRMTableAdapter adapter, string company, string person)
@@ -59,7 +40,7 @@ namespace EasyMit.Tests
             {
                 form.Show();
                 Application.DoEvents();
-                DataGridView grid = Grid(form);
+                DataGridView grid = Ui.Get<DataGridView>(form, "dataGridView1");
                 var rows = grid.Rows.Cast<DataGridViewRow>().ToList();
                 DataGridViewRow first = rows.Single(r => (string)r.Cells["_CompanyName"].Value == "株式会社ＣＲＭ一号");
                 Assert.Equal("山田", first.Cells["CustomerName"].Value);
@@ -76,7 +57,7 @@ namespace EasyMit.Tests
             using (frmPrnCustomer form = new frmPrnCustomer())
             {
                 Assert.True(File.Exists(DataCrm));
-                Assert.Equal(0, Grid(form).Rows.Count);
+                Assert.Equal(0, Ui.Get<DataGridView>(form, "dataGridView1").Rows.Count);
             }
         }
     }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static EasyMit.Tests.Ui;
 
 namespace EasyMit.Tests
 {
@@ -12,11 +13,6 @@ namespace EasyMit.Tests
     public class CustomerTests
     {
         private static readonly string CustomerDat = EasyMitData.GetDataFolderPath() + "\\Customer.dat";
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
 
         /// <summary>The table FrmMain keeps (Customer.dat order), holding the given companies.</summary>
         private static DataTable Customers(params string[] companies)
@@ -57,15 +53,15 @@ namespace EasyMit.Tests
             form.Show();
             Application.DoEvents();
 
-            FileSaveReadTests.Click(form, "btnAdd");
+            Click(form, "btnAdd");
             // the new row's 会社名 cell is being edited: typed into, the rest set directly
-            DataGridView grid = Field<DataGridView>(form, "dataGridView1");
+            DataGridView grid = Get<DataGridView>(form, "dataGridView1");
             grid.EditingControl.Text = "株式会社編集モード";
             DataGridViewRow row = grid.CurrentRow;
             row.Cells["CompanyCode"].Value = "E-001";
             row.Cells["CompanyAddress1"].Value = "大阪府大阪市北区梅田1-1-1";
             row.Cells["CustomerName"].Value = "佐藤";
-            FileSaveReadTests.Click(form, "btnEnd");
+            Click(form, "btnEnd");
             Assert.True(form.GridViewWidth.All(w => w > 0));
             EasyMitData.SaveCsvFromDt(EasyMitData.GetDataFolderPath() + "\\Customer.dat", form.dtCustomer);
 
@@ -85,10 +81,10 @@ namespace EasyMit.Tests
             form.dtCustomer = dt;
             form.Show();
             Application.DoEvents();
-            DataGridView grid = Field<DataGridView>(form, "dataGridView1");
+            DataGridView grid = Get<DataGridView>(form, "dataGridView1");
             grid.CurrentCell = grid[1, 1];
 
-            FileSaveReadTests.Click(form, "btnDelete");
+            Click(form, "btnDelete");
             form.Close();
 
             Assert.Equal(new[] { "削除A社" }, dt.Rows.Cast<DataRow>().Select(r => (string)r[1]));
@@ -98,11 +94,11 @@ namespace EasyMit.Tests
         public void PickModeShowsEffectiveCompaniesAndReturnsThePickedRow()
         {
             frmEnvCustomer form = Picker(Customers("甲商事", "乙商事", "丙'商事"), "甲商事", "丙'商事", "文書だけの会社");
-            DataGridView grid = Field<DataGridView>(form, "dataGridView1");
+            DataGridView grid = Get<DataGridView>(form, "dataGridView1");
             Assert.Equal(new[] { "甲商事", "丙'商事" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["_CompanyName"].Value));
 
             grid.CurrentCell = grid[1, 1];
-            FileSaveReadTests.Click(form, "btnSelect");
+            Click(form, "btnSelect");
 
             Assert.True(form.bSelected);
             Assert.False(form.Visible);
@@ -117,10 +113,9 @@ namespace EasyMit.Tests
         public void PickModeDoubleClickPicksFromAllWhenNoCompaniesGiven()
         {
             frmEnvCustomer form = Picker(Customers("一号社", "二号社"));
-            Assert.Equal(2, Field<DataGridView>(form, "dataGridView1").Rows.Count);
+            Assert.Equal(2, Get<DataGridView>(form, "dataGridView1").Rows.Count);
 
-            form.GetType().GetMethod("dataGridView1_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { null, new DataGridViewCellEventArgs(1, 1) });
+            Call(form, "dataGridView1_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 1));
 
             Assert.True(form.bSelected);
             Assert.Equal("二号社", form.infoCustomer.Name);
@@ -131,7 +126,7 @@ namespace EasyMit.Tests
         {
             frmEnvCustomer form = Picker(Customers("閉じる社"));
 
-            FileSaveReadTests.Click(form, "btnEnd");
+            Click(form, "btnEnd");
 
             Assert.False(form.bSelected);
             Assert.Null(form.infoCustomer.Name);

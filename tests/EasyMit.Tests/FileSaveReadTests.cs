@@ -3,57 +3,16 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
+using static EasyMit.Tests.Ui;
 
 namespace EasyMit.Tests
 {
     /// <summary>保存 (frmFileSave2) and 読込 (frmReadConditions, frmFileRead2) as FrmMain drives them.</summary>
     public class FileSaveReadTests
     {
-        /// <summary>Answers every message box shown while it is alive with the given button and keeps their texts.</summary>
-        internal sealed class MessageBoxAnswerer : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-            private readonly Timer timer = new Timer { Interval = 100 };
-
-            public MessageBoxAnswerer(DialogResult answer)
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!f.GetType().Name.Contains("MessageBox")) continue;
-                        // Mono's message box draws its text itself and keeps it in a field.
-                        Texts.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                            .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
-                        Button b = AllControls(f).OfType<Button>().FirstOrDefault(x => x.DialogResult == answer);
-                        if (b != null) b.PerformClick(); else { f.DialogResult = answer; f.Close(); }
-                    }
-                };
-                timer.Start();
-            }
-
-            private static IEnumerable<Control> AllControls(Control c)
-            {
-                foreach (Control x in c.Controls)
-                {
-                    yield return x;
-                    foreach (Control y in AllControls(x)) yield return y;
-                }
-            }
-
-            public void Dispose() { timer.Stop(); timer.Dispose(); }
-        }
-
-        internal static void Click(Form f, string button)
-        {
-            ((Button)f.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(f)).PerformClick();
-            Application.DoEvents();
-        }
-
         /// <summary>The history table in its file order (frm_BackupSelect, FileHistoryConditionsSelect).</summary>
         private static DataTable NewHistory()
         {
@@ -146,16 +105,16 @@ namespace EasyMit.Tests
             save.tbxFileName.Text = EasyMitData.cnNEW_HISTORY;
             save.Show();
             Application.DoEvents();
-            using (MessageBoxAnswerer mb = new MessageBoxAnswerer(DialogResult.OK))
+            List<string> texts = Answered(() =>
             {
                 foreach (string bad in new[] { "", "   ", EasyMitData.cnNEW_HISTORY, "見積:2026", "a/b" })
                 {
                     save.tbxFileName.Text = bad;
                     Click(save, "btnSave");
                 }
-                Assert.Equal(5, mb.Texts.Count);
-                Assert.Contains("ファイル名が正しくありません", mb.Texts[0]);
-            }
+            }, DialogResult.OK);
+            Assert.Equal(5, texts.Count);
+            Assert.Contains("ファイル名が正しくありません", texts[0]);
             Assert.True(save.Visible);
             Assert.Equal(before, Directory.GetFiles(EasyMitData.GetFilesFolderPath(), "*.EM1").Length);
 
@@ -181,21 +140,17 @@ namespace EasyMit.Tests
             save.bCheck = true;
             save.Show();
             Application.DoEvents();
-            using (MessageBoxAnswerer no = new MessageBoxAnswerer(DialogResult.No))
+            Assert.Equal(2, Answered(() =>
             {
                 Click(save, "btnSave");
                 save.tbxFileName.Text = other;
                 Click(save, "btnSave");
-                Assert.Equal(2, no.Texts.Count);
-            }
+            }, DialogResult.No).Count);
             Assert.Equal("old", File.ReadAllText(FilePath(name)));
             Assert.Equal("other", File.ReadAllText(FilePath(other)));
 
             save.tbxFileName.Text = name;
-            using (MessageBoxAnswerer yes = new MessageBoxAnswerer(DialogResult.Yes))
-            {
-                Click(save, "btnSave");
-            }
+            Answered(() => Click(save, "btnSave"), DialogResult.Yes);
             Assert.Equal(name, save.tbxFileName.Text);
             Assert.Equal(Bytes(doc), Bytes(EasyMitData.ReadDocument(FilePath(name))));
         }

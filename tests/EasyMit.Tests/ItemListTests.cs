@@ -3,38 +3,16 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static EasyMit.Tests.Ui;
 
 namespace EasyMit.Tests
 {
     /// <summary>品名 master (frmItemList7 with AddItem, Form_CSVConnect2, ExportForm) and the picker frmItemList2.</summary>
     public class ItemListTests
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        /// <summary>Runs the action on the first form of type T that opens (a modal dialog the code under test shows).</summary>
-        private static IDisposable WhenShown<T>(Action<T> act) where T : Form
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                timer.Stop();
-                act(f);
-            };
-            timer.Start();
-            return timer;
-        }
-
         /// <summary>Item tables and unit table with the columns the program gives them (frm_BackupSelect.loadOldVersion).</summary>
         private static DataTable[] ItemTables()
         {
@@ -78,12 +56,12 @@ namespace EasyMit.Tests
 
         private static void Fill(AddItem ai, string code, string name, string kana, string unit, string price, string bikou)
         {
-            Field<TextBox>(ai, "tbxCode").Text = code;
-            Field<TextBox>(ai, "tbxName").Text = name;
-            Field<TextBox>(ai, "tbxKana").Text = kana;
-            Field<ComboBox>(ai, "cmbUnit").Text = unit;
-            Field<TextBox>(ai, "tbxPrice").Text = price;
-            Field<TextBox>(ai, "tbxBikou").Text = bikou;
+            Get<TextBox>(ai, "tbxCode").Text = code;
+            Get<TextBox>(ai, "tbxName").Text = name;
+            Get<TextBox>(ai, "tbxKana").Text = kana;
+            Get<ComboBox>(ai, "cmbUnit").Text = unit;
+            Get<TextBox>(ai, "tbxPrice").Text = price;
+            Get<TextBox>(ai, "tbxBikou").Text = bikou;
         }
 
         [Fact]
@@ -93,17 +71,15 @@ namespace EasyMit.Tests
             frmItemList7 f = OpenMaster(tables);
             Assert.True(f.Visible);
             List<string> units = null;
-            using (WhenShown<AddItem>(ai =>
+            WhenShown<AddItem>(ai =>
             {
-                units = Field<ComboBox>(ai, "cmbUnit").Items.Cast<string>().ToList();
+                units = Get<ComboBox>(ai, "cmbUnit").Items.Cast<string>().ToList();
                 Fill(ai, "B07", "クリアファイル", "クリアファイル", "式", "1500", "A4");
-                FileSaveReadTests.Click(ai, "btnOK");
-            }))
-            {
-                FileSaveReadTests.Click(f, "btnAdd");
-            }
+                Click(ai, "btnOK");
+            });
+            Click(f, "btnAdd");
             Assert.Equal(new[] { "個", "式" }, units);
-            FileSaveReadTests.Click(f, "btnEnd");
+            Click(f, "btnEnd");
 
             // FrmMain.btnItemList_Click saves every list after the master closes.
             string folder = EasyMitData.GetDataFolderPath();
@@ -128,11 +104,11 @@ namespace EasyMit.Tests
             ai.ItemPrice = "120";
             ai.Show();
             Application.DoEvents();
-            Assert.Equal("ボールペン", Field<TextBox>(ai, "tbxName").Text);
-            Assert.Equal("本", Field<ComboBox>(ai, "cmbUnit").Text);
+            Assert.Equal("ボールペン", Get<TextBox>(ai, "tbxName").Text);
+            Assert.Equal("本", Get<ComboBox>(ai, "cmbUnit").Text);
 
-            Field<TextBox>(ai, "tbxPrice").Text = "abc";
-            FileSaveReadTests.Click(ai, "btnOK");
+            Get<TextBox>(ai, "tbxPrice").Text = "abc";
+            Click(ai, "btnOK");
             Assert.Equal(DialogResult.OK, ai.DialogResult);
             Assert.Equal("0", ai.ItemPrice);
 
@@ -142,8 +118,8 @@ namespace EasyMit.Tests
                 again.dtUnitNameList = Units();
                 again.Show();
                 Application.DoEvents();
-                Field<TextBox>(again, "tbxPrice").Text = c[0];
-                FileSaveReadTests.Click(again, "btnOK");
+                Get<TextBox>(again, "tbxPrice").Text = c[0];
+                Click(again, "btnOK");
                 Assert.Equal(c[1], again.ItemPrice);
             }
         }
@@ -161,20 +137,20 @@ namespace EasyMit.Tests
             fc.CSVDataSet(csv);
             fc.Show();
             Application.DoEvents();
-            ListBox lbCsv = Field<ListBox>(fc, "listBoxCSV");
-            ListBox lbDb = Field<ListBox>(fc, "listBoxDB");
+            ListBox lbCsv = Get<ListBox>(fc, "listBoxCSV");
+            ListBox lbDb = Get<ListBox>(fc, "listBoxDB");
             for (int col = 0; col < 6; col++)
             {
                 lbDb.SelectedIndex = col;
                 lbCsv.SelectedIndex = 0;
-                FileSaveReadTests.Click(fc, "btnAttach");
+                Click(fc, "btnAttach");
             }
-            FileSaveReadTests.Click(fc, "btnOK");
+            Click(fc, "btnOK");
             Assert.Equal(DialogResult.OK, fc.DialogResult);
             Assert.True(f.AddCsvData(fc.MapDB, fc.CSVLen(), 0));
-            typeof(frmItemList7).GetMethod("OverlapCheck", Any).Invoke(f, null);
-            typeof(frmItemList7).GetMethod("DataToGridView", Any).Invoke(f, null);
-            FileSaveReadTests.Click(f, "btnEnd");
+            Call(f, "OverlapCheck");
+            Call(f, "DataToGridView");
+            Click(f, "btnEnd");
 
             Assert.Equal(4, f.m_dtItem[0].Rows.Count);
             Assert.Equal(new object[] { "C2", "付箋", "ﾌｾﾝ", "冊", "150", "黄" }, f.m_dtItem[0].Rows[2].ItemArray);
@@ -191,11 +167,11 @@ namespace EasyMit.Tests
 
             // btn_Export_Click hands the current tab's grid to ExportForm(1); the user picks the file.
             ExportForm ef = new ExportForm(1);
-            ef.datagrid = Field<DataGridView[]>(f, "m_dataGridViews")[0];
+            ef.datagrid = Get<DataGridView[]>(f, "m_dataGridViews")[0];
             ef.Show();
             Application.DoEvents();
-            Field<TextBox>(ef, "tbxFileName").Text = path;
-            FileSaveReadTests.Click(ef, "btnOK");
+            Get<TextBox>(ef, "tbxFileName").Text = path;
+            Click(ef, "btnOK");
             Assert.Equal(DialogResult.OK, ef.DialogResult);
 
             string[] lines = File.ReadAllLines(path, Encoding.GetEncoding(932));
@@ -207,12 +183,8 @@ namespace EasyMit.Tests
             none.datagrid = ef.datagrid;
             none.Show();
             Application.DoEvents();
-            Field<TextBox>(none, "tbxFileName").Text = "";
-            using (var mb = new FileSaveReadTests.MessageBoxAnswerer(DialogResult.OK))
-            {
-                FileSaveReadTests.Click(none, "btnOK");
-                Assert.Single(mb.Texts);
-            }
+            Get<TextBox>(none, "tbxFileName").Text = "";
+            Assert.Single(Answered(() => Click(none, "btnOK"), DialogResult.OK));
             Assert.True(none.Visible);
         }
 
@@ -232,7 +204,7 @@ namespace EasyMit.Tests
             pick.Show();
             Application.DoEvents();
             pick.dataGridView1.CurrentCell = pick.dataGridView1.Rows[1].Cells[1];
-            FileSaveReadTests.Click(pick, "btn_Select");
+            Click(pick, "btn_Select");
             Assert.Equal(DialogResult.OK, pick.DialogResult);
             Assert.Equal("消しゴム", tables[0].Rows[pick.selectItem][1]);
         }

@@ -1,11 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static EasyMit.Tests.Ui;
 
 namespace EasyMit.Tests
 {
@@ -15,69 +14,6 @@ namespace EasyMit.Tests
     /// </summary>
     public class LayoutTests
     {
-        /// <summary>
-        /// Answers the modal dialogs the code under test opens: each step waits for a visible form
-        /// of its type that is not still running an earlier step, then runs through BeginInvoke so
-        /// the step may itself open a modal dialog. After 30 s every modal form is closed.
-        /// </summary>
-        sealed class Driver : IDisposable
-        {
-            readonly Queue<Tuple<string, Action<Form>>> steps = new Queue<Tuple<string, Action<Form>>>();
-            readonly HashSet<Form> busy = new HashSet<Form>();
-            readonly Timer timer = new Timer { Interval = 100 };
-            readonly DateTime start = DateTime.Now;
-            public Exception Error;
-
-            public Driver() { timer.Tick += Tick; timer.Start(); }
-
-            public Driver On<T>(Action<T> act) where T : Form { return On(typeof(T).Name, f => act((T)f)); }
-
-            public Driver On(string type, Action<Form> act) { steps.Enqueue(Tuple.Create(type, act)); return this; }
-
-            public int Left { get { return steps.Count; } }
-
-            void Tick(object sender, EventArgs e)
-            {
-                if (Error != null || DateTime.Now - start > TimeSpan.FromSeconds(30))
-                {
-                    steps.Clear();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                        if (f.Visible && f.Modal) f.Close();
-                    return;
-                }
-                if (steps.Count == 0) return;
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == steps.Peek().Item1 && !busy.Contains(f));
-                if (form == null) return;
-                Action<Form> act = steps.Dequeue().Item2;
-                busy.Add(form);
-                form.BeginInvoke((MethodInvoker)delegate
-                {
-                    try { act(form); }
-                    catch (Exception ex) { Error = Error ?? ex; }
-                    finally { busy.Remove(form); }
-                });
-            }
-
-            public void Dispose() { timer.Dispose(); }
-        }
-
-        static object Call(object target, string method, params object[] args)
-        {
-            try
-            {
-                return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
-        }
-
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-        }
-
         /// <summary>
         /// A fresh folder under the Layout folder holding the standard layouts named, copied from
         /// 用紙情報 beside the program.
@@ -122,17 +58,17 @@ namespace EasyMit.Tests
                     form.Show();
                     Application.DoEvents();
 
-                    ListView list = Field<ListView>(form, "listView1");
+                    ListView list = Get<ListView>(form, "listView1");
                     Assert.Equal(new[] { standard[type].Replace(".tpf", "(標準)") }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
-                    Assert.Single(Field<ImageList>(form, "imageList1").Images.Cast<Image>());
+                    Assert.Single(Get<ImageList>(form, "imageList1").Images.Cast<Image>());
                     // The thumbnail is the layout drawn as the printer would: black print on white.
-                    Bitmap thumb = (Bitmap)Field<Image[]>(form, "m_thumbnail")[0];
+                    Bitmap thumb = (Bitmap)Get<Image[]>(form, "m_thumbnail")[0];
                     int dark = 0;
                     for (int y = 1; y < thumb.Height - 1; y++)
                         for (int x = 1; x < thumb.Width - 1; x++)
                             if (thumb.GetPixel(x, y).GetBrightness() < 0.5f) dark++;
                     Assert.True(dark > 50, standard[type] + ": thumbnail has " + dark + " dark pixels");
-                    Assert.NotNull(Field<PictureBox>(form, "pictureBox1").Image);
+                    Assert.NotNull(Get<PictureBox>(form, "pictureBox1").Image);
                 }
             }
         }
@@ -144,47 +80,46 @@ namespace EasyMit.Tests
             string name = "編集" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string font = FontFamily.Families.Select(f => f.Name).First(n => n != "ＭＳ 明朝");
             using (FormLayoutManage7 form = Manager(folder, 0, "標準-縦.tpf", false))
-            using (Driver driver = new Driver())
             {
                 form.Show();
                 Application.DoEvents();
 
-                driver
-                    // a text field: the document title
-                    .On<TemplateEditor>(ed => Call(ed, "Property", ed.TemplateData.EditDataList.First(o => o.DataName == "title")))
-                    .On<FontProp>(dlg =>
+                int rects = 0;
+                var seen = WithDialogs(() => Get<Button>(form, "button_edit").PerformClick(), f =>
+                {
+                    if (f is TemplateEditor ed)
                     {
-                        Field<ComboBox>(dlg, "cmbFontName").SelectedItem = font;
-                        Field<NumericUpDown>(dlg, "numFontSize").Value = 12.5m;
-                        Field<CheckBox>(dlg, "chkBold").Checked = true;
-                        Field<RadioButton>(dlg, "rdoRight").Checked = true;
-                        Field<Button>(dlg, "btnOK").PerformClick();
-                    })
-                    // a new rectangle, placed by a press on the page, then its colour flag
-                    .On<TemplateEditor>(ed => Call(ed, "button_add_rect_Click", null, EventArgs.Empty))
-                    .On<FigRectProp>(dlg => Field<Button>(dlg, "btnOK").PerformClick())
-                    .On<TemplateEditor>(ed =>
-                    {
+                        // a text field: the document title
+                        Call(ed, "Property", ed.TemplateData.EditDataList.First(o => o.DataName == "title"));
+                        // a new rectangle, placed by a press on the page, then its colour flag
+                        Call(ed, "button_add_rect_Click", null, EventArgs.Empty);
                         Call(ed, "pictureBox1_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0));
                         Call(ed, "pictureBox1_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0));
                         Call(ed, "Property", ed.TemplateData.EditDataList[0]);
-                    })
-                    .On<FigRectProp>(dlg =>
+                        Get<Button>(ed, "button_save").PerformClick();
+                    }
+                    else if (f is FontProp)
                     {
-                        Field<RadioButton>(dlg, "rdoColor3").Checked = true;
-                        Field<Button>(dlg, "btnOK").PerformClick();
-                    })
-                    .On<TemplateEditor>(ed => Field<Button>(ed, "button_save").PerformClick())
-                    .On<FormFileName>(dlg =>
+                        Get<ComboBox>(f, "cmbFontName").SelectedItem = font;
+                        Get<NumericUpDown>(f, "numFontSize").Value = 12.5m;
+                        Get<CheckBox>(f, "chkBold").Checked = true;
+                        Get<RadioButton>(f, "rdoRight").Checked = true;
+                        Get<Button>(f, "btnOK").PerformClick();
+                    }
+                    else if (f is FigRectProp)
                     {
-                        Field<TextBox>(dlg, "tbxFileName").Text = name;
-                        Field<Button>(dlg, "btnOK").PerformClick();
-                    });
-                Field<Button>(form, "button_edit").PerformClick();
+                        if (++rects == 2) Get<RadioButton>(f, "rdoColor3").Checked = true;
+                        Get<Button>(f, "btnOK").PerformClick();
+                    }
+                    else
+                    {
+                        Get<TextBox>(f, "tbxFileName").Text = name;
+                        Get<Button>(f, "btnOK").PerformClick();
+                    }
+                });
 
-                Assert.Null(driver.Error);
-                Assert.Equal(0, driver.Left);
-                Assert.Contains(name, Field<ListView>(form, "listView1").Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(new[] { "TemplateEditor", "FontProp", "FigRectProp", "FigRectProp", "FormFileName" }, seen);
+                Assert.Contains(name, Get<ListView>(form, "listView1").Items.Cast<ListViewItem>().Select(i => i.Text));
             }
 
             TemplateInfo saved = new TemplateInfo();
@@ -207,25 +142,22 @@ namespace EasyMit.Tests
             string folder = LayoutFolder();
             File.WriteAllText(folder + "\\既存.tpf", "");
             using (FormFileName dlg = new FormFileName())
-            using (Driver driver = new Driver())
             {
                 dlg.filelist = Directory.GetFiles(folder, "*.tpf");
                 dlg.FolderName = folder;
                 dlg.Show();
                 Application.DoEvents();
-                TextBox tbx = Field<TextBox>(dlg, "tbxFileName");
+                TextBox tbx = Get<TextBox>(dlg, "tbxFileName");
                 foreach (string refused in new[] { "  ", "a/b", "a:b", "既存" })
                 {
-                    driver.On("MessageBoxForm", f => f.Close());
                     tbx.Text = refused;
-                    Field<Button>(dlg, "btnOK").PerformClick();
+                    Assert.Equal(new[] { "MessageBox" }, WithDialogs(() => Get<Button>(dlg, "btnOK").PerformClick(), f => f.Close()));
                     Assert.True(dlg.Visible, refused);
                     Assert.Equal("", dlg.FullFileName);
                 }
-                Assert.Equal(0, driver.Left);
 
                 tbx.Text = "新しい名前";
-                Field<Button>(dlg, "btnOK").PerformClick();
+                Get<Button>(dlg, "btnOK").PerformClick();
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
                 Assert.Equal("新しい名前.tpf", dlg.FileName);
                 Assert.Equal(Path.Combine(folder, "新しい名前.tpf"), dlg.FullFileName);
@@ -239,11 +171,11 @@ namespace EasyMit.Tests
             using (FontProp dlg = new FontProp { Obj = text })
             {
                 dlg.Show();
-                Field<TextBox>(dlg, "tbxText").Text = "変更";
-                Field<NumericUpDown>(dlg, "numFontSize").Value = 20;
-                Field<CheckBox>(dlg, "chkBold").Checked = true;
-                Field<RadioButton>(dlg, "rdoPrintColor").Checked = true;
-                Field<Button>(dlg, "btnCancel").PerformClick();
+                Get<TextBox>(dlg, "tbxText").Text = "変更";
+                Get<NumericUpDown>(dlg, "numFontSize").Value = 20;
+                Get<CheckBox>(dlg, "chkBold").Checked = true;
+                Get<RadioButton>(dlg, "rdoPrintColor").Checked = true;
+                Get<Button>(dlg, "btnCancel").PerformClick();
             }
             Assert.Equal("元", text.DrawText);
             Assert.Equal(5f, text.FontSize);
@@ -255,9 +187,9 @@ namespace EasyMit.Tests
             using (FigRectProp dlg = new FigRectProp { Obj = rect })
             {
                 dlg.Show();
-                Field<RadioButton>(dlg, "rdoColor1").Checked = true;
-                Field<NumericUpDown>(dlg, "numLineWidth").Value = 2;
-                Field<Button>(dlg, "btnCancel").PerformClick();
+                Get<RadioButton>(dlg, "rdoColor1").Checked = true;
+                Get<NumericUpDown>(dlg, "numLineWidth").Value = 2;
+                Get<Button>(dlg, "btnCancel").PerformClick();
             }
             Assert.Equal(2, rect.ColorFlag);
             Assert.Equal(0.3f, rect.LineWidth);
@@ -267,24 +199,20 @@ namespace EasyMit.Tests
         public void EditedFreeTextGetsTheWidthOfItsNewText()
         {
             using (TemplateEditor ed = new TemplateEditor())
-            using (Driver driver = new Driver())
             {
-                driver.On<FontProp>(dlg =>
+                WithDialogs(() => Call(ed, "button_add_text_Click", null, EventArgs.Empty), dlg =>
                 {
-                    Field<TextBox>(dlg, "tbxText").Text = "短い";
-                    Field<Button>(dlg, "btnOK").PerformClick();
+                    Get<TextBox>(dlg, "tbxText").Text = "短い";
+                    Get<Button>(dlg, "btnOK").PerformClick();
                 });
-                Call(ed, "button_add_text_Click", null, EventArgs.Empty);
                 TextObj text = (TextObj)ed.TemplateData.EditDataList[0];
                 float before = text.Position.Width;
 
-                driver.On<FontProp>(dlg =>
+                WithDialogs(() => Call(ed, "Property", text), dlg =>
                 {
-                    Field<TextBox>(dlg, "tbxText").Text = "ずっと長い文字列にしました";
-                    Field<Button>(dlg, "btnOK").PerformClick();
+                    Get<TextBox>(dlg, "tbxText").Text = "ずっと長い文字列にしました";
+                    Get<Button>(dlg, "btnOK").PerformClick();
                 });
-                Call(ed, "Property", text);
-                Assert.Null(driver.Error);
                 Assert.Equal("ずっと長い文字列にしました", text.DrawText);
                 Assert.True(text.Position.Width > before * 4, before + " -> " + text.Position.Width);
             }
@@ -294,20 +222,17 @@ namespace EasyMit.Tests
         public void GridSettingChangesTheEditorsGrid()
         {
             using (TemplateEditor ed = new TemplateEditor())
-            using (Driver driver = new Driver())
             {
-                driver.On<GridSetting>(dlg =>
+                WithDialogs(() => Call(ed, "button_grid_Click", null, EventArgs.Empty), dlg =>
                 {
-                    Field<CheckBox>(dlg, "chkGridDisp").Checked = true;
-                    Field<CheckBox>(dlg, "chkGridFit").Checked = true;
-                    Field<NumericUpDown>(dlg, "numGridWidth").Value = 5;
-                    Field<Button>(dlg, "btnOK").PerformClick();
+                    Get<CheckBox>(dlg, "chkGridDisp").Checked = true;
+                    Get<CheckBox>(dlg, "chkGridFit").Checked = true;
+                    Get<NumericUpDown>(dlg, "numGridWidth").Value = 5;
+                    Get<Button>(dlg, "btnOK").PerformClick();
                 });
-                Call(ed, "button_grid_Click", null, EventArgs.Empty);
-                Assert.Null(driver.Error);
-                Assert.True(Field<bool>(ed, "settingdata_GridDisp"));
-                Assert.True(Field<bool>(ed, "settingdata_GridFit"));
-                Assert.Equal(5, Field<int>(ed, "settingdata_GridWidth"));
+                Assert.True(Get<bool>(ed, "settingdata_GridDisp"));
+                Assert.True(Get<bool>(ed, "settingdata_GridFit"));
+                Assert.Equal(5, Get<int>(ed, "settingdata_GridWidth"));
 
             }
         }

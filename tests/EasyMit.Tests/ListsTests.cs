@@ -1,22 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static EasyMit.Tests.Ui;
 
 namespace EasyMit.Tests
 {
     /// <summary>一覧 (frmListConditions, frmListShousai, FrmSyousai) and 合計請求 (FormGouseiConditiions, FrmListGousei, frmGousei) as FrmMain.2.cs drives them.</summary>
     public class ListsTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, Any).GetValue(f);
-
         /// <summary>Saves an invoice as the program does (.EM1 by EasyMitData's binary save); lines are {品名, 数量, 単価, 金額}.</summary>
         internal static string SaveInvoice(string name, string company, string date, string no, params string[][] lines)
         {
@@ -89,12 +84,7 @@ namespace EasyMit.Tests
             var list = new FrmListGousei { dt = dt, strFileNameList = new List<string> { "a", "b", "c" } };
             list.Show();
             Application.DoEvents();
-            using (var mb = new FileSaveReadTests.MessageBoxAnswerer(DialogResult.OK))
-            {
-                Get<Button>(list, "btnOK").PerformClick();
-                for (int i = 0; i < 20 && mb.Texts.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-                Assert.Single(mb.Texts);
-            }
+            Assert.Single(Answered(() => Get<Button>(list, "btnOK").PerformClick(), DialogResult.OK));
             Assert.True(list.Visible);
             Assert.NotEqual(DialogResult.OK, list.DialogResult);
 
@@ -104,24 +94,6 @@ namespace EasyMit.Tests
             Get<Button>(list, "btnOK").PerformClick();
             Assert.Equal(DialogResult.OK, list.DialogResult);
             Assert.Equal(new[] { "請求A", "請求C" }, list.SelectFiles);
-        }
-
-        /// <summary>pdftotext -layout of the newest PDF (cups-pdf, ~/PDF) printed after since that holds marker, without white space
-        /// (in the page's line order: without -layout, pdftotext may put a heading's second part after the lines below it).</summary>
-        static string PrintedText(DateTime since, string marker)
-        {
-            string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-            for (int n = 0; n < 120; n++, System.Threading.Thread.Sleep(500))
-            {
-                foreach (string pdf in Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0])
-                {
-                    if (File.GetLastWriteTimeUtc(pdf) < since) continue;
-                    var psi = new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 };
-                    string text = string.Concat(Process.Start(psi).StandardOutput.ReadToEnd().Where(c => !char.IsWhiteSpace(c)));
-                    if (text.Contains(marker)) return text;
-                }
-            }
-            throw new Exception("no PDF printed with " + marker);
         }
 
         /// <summary>Two invoices of one customer dated May 2003 (平成15年), saved and recorded in FrmMain's history as a save does.</summary>
@@ -156,12 +128,9 @@ namespace EasyMit.Tests
             Get<Button>(f, "btnOK").PerformClick();
         }
 
-        static string MessageText(Form box) =>
-            string.Join(" ", box.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(box)));
-
         static List<string> Run(FrmMain main, string handler, Action<Form> onDialog)
         {
-            return MainWindowTests.WithDialogs(() => typeof(FrmMain).GetMethod(handler, Any).Invoke(main, new object[] { null, EventArgs.Empty }), onDialog);
+            return WithDialogs(() => Call(main, handler, null, EventArgs.Empty), onDialog);
         }
 
         [Fact]
@@ -291,15 +260,15 @@ namespace EasyMit.Tests
             Assert.Equal("", hist.Select("[ファイル名] = '" + names[0] + "'")[0]["合計請求"]);
 
             print = true;
-            DateTime since = DateTime.UtcNow.AddSeconds(-1);
-            Run(main, "btnReadGousei_Click", onDialog);
+            // pdftotext -layout: in the page's line order (without it, a heading's second part may come after the lines below it)
+            string pdf = PrintedPdf(() => Run(main, "btnReadGousei_Click", onDialog), company, "-layout");
             MainWindowTests.Close(main);
             Assert.True(detailKept);
             foreach (string name in names)
             {
                 Assert.Equal(EasyMitData.GetYYMMDD(), hist.Select("[ファイル名] = '" + name + "'")[0]["合計請求"]);
             }
-            string text = PrintedText(since, company);
+            string text = PdfText(pdf, "-layout");
             Assert.Contains("今回御請求額", text);
             Assert.Contains("5,500", text);
             Assert.Contains("No.1001りんご", text);

@@ -1,11 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static EasyMit.Tests.Ui;
 
 namespace EasyMit.Tests
 {
@@ -15,10 +14,6 @@ namespace EasyMit.Tests
     /// </summary>
     public class MainWindowTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-
         static void Raise(Control c, string onEvent) =>
             c.GetType().GetMethod(onEvent, Any, null, new[] { typeof(EventArgs) }, null).Invoke(c, new object[] { EventArgs.Empty });
 
@@ -54,55 +49,9 @@ namespace EasyMit.Tests
             form.Dispose();
         }
 
-        static TypeOfTransactionDetail7 Line(FrmMain form, int i) => Field<TypeOfDocument7>(form, "DocData").Detail[i];
+        static TypeOfTransactionDetail7 Line(FrmMain form, int i) => Get<TypeOfDocument7>(form, "DocData").Detail[i];
 
-        static string Shown(FrmMain form, string name) => Field<Control>(form, name).Text;
-
-        /// <summary>
-        /// Runs action while a timer hands every dialog that opens to onDialog (which must close it);
-        /// returns the dialogs' type names in the order they opened (Mono's message box as "MessageBox").
-        /// </summary>
-        internal static List<string> WithDialogs(Action action, Action<Form> onDialog)
-        {
-            var seen = new List<string>();
-            // forms left open before the action are not its dialogs
-            var handled = new HashSet<Form>(EnumerateForms());
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in new List<Form>(EnumerateForms()))
-                {
-                    if (f is FrmMain || !f.Visible || handled.Contains(f)) continue;
-                    handled.Add(f);
-                    seen.Add(f.GetType().Name == "MessageBoxForm" ? "MessageBox" : f.GetType().Name);
-                    // run outside the tick, so that a dialog this opens is handed over too
-                    f.BeginInvoke(new Action(() => onDialog(f)));
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return seen;
-        }
-
-        static IEnumerable<Form> EnumerateForms()
-        {
-            foreach (Form f in Application.OpenForms) yield return f;
-        }
-
-        /// <summary>Clicks the button of a message box whose caption is one of texts.</summary>
-        static void Answer(Form box, params string[] texts)
-        {
-            foreach (Control c in box.Controls)
-            {
-                if (c is Button b && Array.IndexOf(texts, b.Text.Replace("&", "")) >= 0)
-                {
-                    b.PerformClick();
-                    return;
-                }
-            }
-            box.Close();
-        }
+        static string Shown(FrmMain form, string name) => Get<Control>(form, name).Text;
 
         [Fact]
         public void TwoLinesGiveTheirPricesAndTotalsAndTheLineButtonsKeepTheOrder()
@@ -110,12 +59,12 @@ namespace EasyMit.Tests
             var form = Open((ref TypeOfEnvironment7 env) => { env.ReducedTaxPercent = 8; env.isUseReducedTax = true; });
             try
             {
-                var items = Field<ComboBox[]>(form, "cmbItems");
-                var counts = Field<TextBox[]>(form, "tbxItemCnts");
-                var unitPrices = Field<TextBox[]>(form, "tbxUnitPrices");
-                var prices = Field<TextBox[]>(form, "tbxPrices");
-                var taxes = Field<ComboBox[]>(form, "cmbTaxs");
-                Field<TabControl>(form, "tabControl1").SelectedIndex = 1;
+                var items = Get<ComboBox[]>(form, "cmbItems");
+                var counts = Get<TextBox[]>(form, "tbxItemCnts");
+                var unitPrices = Get<TextBox[]>(form, "tbxUnitPrices");
+                var prices = Get<TextBox[]>(form, "tbxPrices");
+                var taxes = Get<ComboBox[]>(form, "cmbTaxs");
+                Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
 
                 Type(items[0], "りんご");
                 Type(counts[0], "2");
@@ -136,15 +85,15 @@ namespace EasyMit.Tests
 
                 // insert before りんご, copy りんご onto line 4, move みかん up, delete the blank first line
                 Raise(items[0], "OnEnter");
-                Field<Button>(form, "btnLinIns").PerformClick();
+                Get<Button>(form, "btnLinIns").PerformClick();
                 Raise(items[1], "OnEnter");
-                Field<Button>(form, "btnLinCopy").PerformClick();
+                Get<Button>(form, "btnLinCopy").PerformClick();
                 Raise(items[3], "OnEnter");
-                Field<Button>(form, "btnLinPaste").PerformClick();
+                Get<Button>(form, "btnLinPaste").PerformClick();
                 Raise(items[2], "OnEnter");
-                Field<Button>(form, "btnLinUp").PerformClick();
+                Get<Button>(form, "btnLinUp").PerformClick();
                 Raise(items[0], "OnEnter");
-                Field<Button>(form, "btnLinDel").PerformClick();
+                Get<Button>(form, "btnLinDel").PerformClick();
 
                 var expected = new[] { "みかん", "りんご", "りんご", "" };
                 for (int i = 0; i < expected.Length; i++)
@@ -166,10 +115,10 @@ namespace EasyMit.Tests
             var form = Open();
             try
             {
-                var items = Field<ComboBox[]>(form, "cmbItems");
-                var counts = Field<TextBox[]>(form, "tbxItemCnts");
-                var unitPrices = Field<TextBox[]>(form, "tbxUnitPrices");
-                var prices = Field<TextBox[]>(form, "tbxPrices");
+                var items = Get<ComboBox[]>(form, "cmbItems");
+                var counts = Get<TextBox[]>(form, "tbxItemCnts");
+                var unitPrices = Get<TextBox[]>(form, "tbxUnitPrices");
+                var prices = Get<TextBox[]>(form, "tbxPrices");
 
                 Type(items[0], "ボルト");
                 Type(counts[0], "１０");
@@ -197,18 +146,18 @@ namespace EasyMit.Tests
             var form = Open();
             try
             {
-                var counts = Field<TextBox[]>(form, "tbxItemCnts");
-                var unitPrices = Field<TextBox[]>(form, "tbxUnitPrices");
-                var prices = Field<TextBox[]>(form, "tbxPrices");
-                Type(Field<ComboBox[]>(form, "cmbItems")[0], "ケーブル");
+                var counts = Get<TextBox[]>(form, "tbxItemCnts");
+                var unitPrices = Get<TextBox[]>(form, "tbxUnitPrices");
+                var prices = Get<TextBox[]>(form, "tbxPrices");
+                Type(Get<ComboBox[]>(form, "cmbItems")[0], "ケーブル");
                 Type(counts[0], "1.5");
                 Type(unitPrices[0], "99");
                 Assert.Equal("148", prices[0].Text);   // 148.5 rounded down
 
-                var seen = WithDialogs(() => Field<Button>(form, "btnSetEnv").PerformClick(), dialog =>
+                var seen = WithDialogs(() => Get<Button>(form, "btnSetEnv").PerformClick(), dialog =>
                 {
-                    Field<ComboBox>(dialog, "cmbRound").SelectedIndex = (int)RoundProcessing.Round;
-                    Field<Button>(dialog, "btnOK").PerformClick();
+                    Get<ComboBox>(dialog, "cmbRound").SelectedIndex = (int)RoundProcessing.Round;
+                    Get<Button>(dialog, "btnOK").PerformClick();
                 });
 
                 Assert.Equal(new[] { "frmEnvironment" }, seen);
@@ -234,21 +183,21 @@ namespace EasyMit.Tests
             var form = Open();
             try
             {
-                var seen = WithDialogs(() => Field<Button>(form, "btnHistoryList").PerformClick(), dialog =>
+                var seen = WithDialogs(() => Get<Button>(form, "btnHistoryList").PerformClick(), dialog =>
                 {
                     if (dialog is frmHistory list)
                     {
-                        var grid = Field<DataGridView>(list, "dataGridView1");
+                        var grid = Get<DataGridView>(list, "dataGridView1");
                         int row = -1;
                         foreach (DataGridViewRow r in grid.Rows)
                             if (r.Cells["ファイル名"].Value.ToString() == "履歴消す") row = r.Index;
                         grid.CurrentCell = grid[0, row];
-                        Field<Button>(list, "btnDel").PerformClick();
-                        Field<Button>(list, "btnEnd").PerformClick();
+                        Get<Button>(list, "btnDel").PerformClick();
+                        Get<Button>(list, "btnEnd").PerformClick();
                     }
                     else
                     {
-                        Answer(dialog, "OK");
+                        Answer(dialog, DialogResult.OK);
                     }
                 });
 
@@ -292,14 +241,14 @@ namespace EasyMit.Tests
                     ("btnMtxSetItem", new[] { "MessageBox" }),
                     ("btnEnd", new[] { "MessageBox" }),
                 };
-                var tabs = Field<TabControl>(form, "tabControl1");
+                var tabs = Get<TabControl>(form, "tabControl1");
                 foreach (var (name, dialogs) in expected)
                 {
-                    var button = Field<Button>(form, name);
+                    var button = Get<Button>(form, name);
                     tabs.SelectedIndex = name == "btnMtxSetItem" ? 1 : 0;
                     // the read question is answered yes so that its conditions dialog opens
                     var seen = WithDialogs(() => button.PerformClick(),
-                        dialog => { if (name == "btnRead") Answer(dialog, "Yes", "はい"); else dialog.Close(); });
+                        dialog => { if (name == "btnRead") Answer(dialog, DialogResult.Yes); else dialog.Close(); });
                     Assert.True(string.Join(",", dialogs) == string.Join(",", seen), name + " opened " + string.Join(",", seen));
                 }
                 Assert.True(form.Visible);   // 終了 answered with no keeps the window

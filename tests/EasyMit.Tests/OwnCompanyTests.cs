@@ -2,9 +2,9 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static EasyMit.Tests.Ui;
 
 namespace EasyMit.Tests
 {
@@ -13,35 +13,6 @@ namespace EasyMit.Tests
     /// </summary>
     public class OwnCompanyTests
     {
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        static void Click(object form, string button)
-        {
-            Get<Button>(form, button).PerformClick();
-        }
-
-        /// <summary>Runs act on the first shown form of type T (a modal dialog opened meanwhile).</summary>
-        static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f is T && f.Visible)
-                    {
-                        timer.Stop();
-                        act((T)f);
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-        }
-
         /// <summary>A picture, red in its left half and blue in its right half, named as the scanner's page.</summary>
         static string ScannerPage(int w, int h)
         {
@@ -206,10 +177,8 @@ namespace EasyMit.Tests
             {
                 // drag from the top middle of the shown picture past its bottom right corner
                 Rectangle rc = Get<Rectangle>(dlg, "DrawRect");
-                MethodInfo down = dlg.GetType().GetMethod("pictureBox1_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
-                MethodInfo up = dlg.GetType().GetMethod("pictureBox1_MouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
-                down.Invoke(dlg, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, rc.X + rc.Width / 2, rc.Y, 0) });
-                up.Invoke(dlg, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, rc.Right + 20, rc.Bottom + 20, 0) });
+                Call(dlg, "pictureBox1_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, rc.X + rc.Width / 2, rc.Y, 0));
+                Call(dlg, "pictureBox1_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, rc.Right + 20, rc.Bottom + 20, 0));
                 Click(dlg, "btnOK");
             });
             Click(editor, "button_trim");

@@ -1,11 +1,8 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static EasyMit.Tests.Ui;
 
 namespace EasyMit.Tests
 {
@@ -15,8 +12,6 @@ namespace EasyMit.Tests
     /// </summary>
     public class PrintTests
     {
-        static readonly string PdfFolder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-
         /// <summary>
         /// Environment and document as the program starts them, with a 10% base rate, an 8% reduced
         /// rate and a customer named after the test.
@@ -64,64 +59,6 @@ namespace EasyMit.Tests
             }
         }
 
-        static void Click(Form form, string button)
-        {
-            ((Button)form.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
-            Application.DoEvents();
-        }
-
-        static string Run(string file, string args)
-        {
-            ProcessStartInfo psi = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true };
-            psi.StandardOutputEncoding = System.Text.Encoding.UTF8;
-            using (Process p = Process.Start(psi))
-            {
-                string text = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                return text;
-            }
-        }
-
-        /// <summary>
-        /// Waits for the PDF printed after <paramref name="since"/> whose text holds the marker.
-        /// </summary>
-        static string PrintedPdf(DateTime since, string marker)
-        {
-            for (int n = 0; n < 120; n++)
-            {
-                if (Directory.Exists(PdfFolder))
-                {
-                    foreach (string pdf in Directory.GetFiles(PdfFolder, "*.pdf").Where(f => File.GetLastWriteTimeUtc(f) >= since))
-                    {
-                        if (Text(pdf).Contains(marker))
-                            return pdf;
-                    }
-                }
-                Thread.Sleep(500);
-            }
-            throw new Exception("no PDF printed with " + marker);
-        }
-
-        /// <summary>
-        /// The page text without white space (pdftotext splits and spaces the printed strings).
-        /// </summary>
-        static string Text(string pdf, int page = 0)
-        {
-            string range = page > 0 ? string.Format("-f {0} -l {0} ", page) : "";
-            return Squeeze(Run("pdftotext", range + "\"" + pdf + "\" -"));
-        }
-
-        static string Squeeze(string s)
-        {
-            return new string(s.Where(c => !char.IsWhiteSpace(c)).ToArray());
-        }
-
-        static int Pages(string pdf)
-        {
-            string info = Run("pdfinfo", "\"" + pdf + "\"");
-            return int.Parse(info.Split('\n').First(l => l.StartsWith("Pages:")).Substring(6).Trim());
-        }
-
         /// <summary>
         /// frmPrtMitumori as btnPrt04-06 create it when no print settings were saved yet.
         /// </summary>
@@ -141,12 +78,13 @@ namespace EasyMit.Tests
         static string PrintFrom(Form form, string marker)
         {
             InstallLayouts();
-            DateTime since = DateTime.UtcNow.AddSeconds(-1);
-            form.Show();
-            Application.DoEvents();
-            Click(form, "btnPrint");
-            form.Close();
-            return PrintedPdf(since, marker);
+            return PrintedPdf(() =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Click(form, "btnPrint");
+                form.Close();
+            }, marker);
         }
 
         [Fact]
@@ -160,7 +98,7 @@ namespace EasyMit.Tests
             frmPrtMitumori form = NewDialog(LayoutFormatType.Mitumori, "御 見 積 書", doc, env);
 
             string pdf = PrintFrom(form, "ボルトM8");
-            string text = Text(pdf);
+            string text = PdfText(pdf);
 
             Assert.True(form.bPrinted);
             Assert.Equal(1, Pages(pdf));
@@ -191,7 +129,7 @@ namespace EasyMit.Tests
             form.DocData = doc;
             form.EnvInfo = env;
 
-            string text = Text(PrintFrom(form, "領収先商店"));
+            string text = PdfText(PrintFrom(form, "領収先商店"));
 
             Assert.True(form.bPrinted);
             Assert.Contains("領収先商店御中￥11,000", text);
@@ -210,7 +148,7 @@ namespace EasyMit.Tests
             string pdf = PrintFrom(form, "明細なし工業");
 
             Assert.Equal(1, Pages(pdf));
-            Assert.Contains("納品書", Text(pdf));
+            Assert.Contains("納品書", PdfText(pdf));
         }
 
         [Fact]
@@ -225,10 +163,10 @@ namespace EasyMit.Tests
 
             // 26 lines under the upper part of page 1, the other 34 and the totals on page 2
             Assert.Equal(2, Pages(pdf));
-            Assert.Contains("部品26", Text(pdf, 1));
-            Assert.DoesNotContain("部品27", Text(pdf, 1));
-            Assert.Contains("部品60", Text(pdf, 2));
-            Assert.Contains("6,600", Text(pdf, 2));
+            Assert.Contains("部品26", PdfText(pdf, "-f 1 -l 1"));
+            Assert.DoesNotContain("部品27", PdfText(pdf, "-f 1 -l 1"));
+            Assert.Contains("部品60", PdfText(pdf, "-f 2 -l 2"));
+            Assert.Contains("6,600", PdfText(pdf, "-f 2 -l 2"));
         }
 
         [Fact]
@@ -253,7 +191,7 @@ namespace EasyMit.Tests
             form.DocData = doc;
             form.EnvInfo = env;
 
-            string text = Text(PrintFrom(form, "請求先建設"));
+            string text = PdfText(PrintFrom(form, "請求先建設"));
 
             Assert.Contains("お支払期日令和08年12月25日", text);
             Assert.Contains("第二銀行駅前支店", text);
@@ -272,7 +210,7 @@ namespace EasyMit.Tests
             env.printCheckStamp = 2;
             env.hideComment = false;
             frmPrtMitumori form = NewDialog(LayoutFormatType.Chumon, "注 文 書", doc, env);
-            string text = Text(PrintFrom(form, "注文先物流"));
+            string text = PdfText(PrintFrom(form, "注文先物流"));
             Assert.Contains("検印", text);
             Assert.Contains("承認", text);
             Assert.Contains("第三倉庫", text);
@@ -281,7 +219,7 @@ namespace EasyMit.Tests
             env.hideComment = true;
             doc.Transaction.CompanyName = "注文先物流二";
             form = NewDialog(LayoutFormatType.Chumon, "注 文 書", doc, env);
-            text = Text(PrintFrom(form, "注文先物流二"));
+            text = PdfText(PrintFrom(form, "注文先物流二"));
             Assert.DoesNotContain("検印", text);
             Assert.DoesNotContain("第三倉庫", text);
         }
@@ -295,17 +233,9 @@ namespace EasyMit.Tests
             frmPrtMitumori form = NewDialog(LayoutFormatType.Mitumori, "御 見 積 書", doc, env);
             form.Show();
             Application.DoEvents();
-            ((CheckBox)form.GetType().GetField("chkIncludeTax", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Checked = true;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 1500 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    if (open is PrintPreviewDialog)
-                        open.Close();
-            };
-            timer.Start();
+            Get<CheckBox>(form, "chkIncludeTax").Checked = true;
+            WhenShown<PrintPreviewDialog>(preview => preview.Close());
             Click(form, "btnPreview");
-            timer.Stop();
             form.Close();
 
             Assert.Equal(1, form.nPeviewCount);
