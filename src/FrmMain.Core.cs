@@ -835,111 +835,50 @@ namespace EasyMit
         #region ボタン
         private void btnPrt01_Click(object sender, EventArgs e)
         {
+            PrintDocumentAs(LayoutFormatType.Mitumori, "MITUMORI.dat", "見積", "見積書印刷", "御 見 積 書", "下記の通り御見積申し上げます。", "御見積金額");
+        }
+
+        private void btnPrt02_Click(object sender, EventArgs e)
+        {
+            PrintDocumentAs(LayoutFormatType.Nouhin, "NOUHIN.dat", "納品", "納品書印刷", "納 品 書", "下記の通り納品致しました。", "合計金額");
+        }
+
+        private void btnPrt03_Click(object sender, EventArgs e)
+        {
+            PrintDocumentAs(LayoutFormatType.Seikyu, "SEIKYU.dat", "請求", "請求書印刷", "請 求 書", "下記の通りご請求申し上げます。", "ご請求金額");
+        }
+
+        /// <summary>
+        /// btnPrt04と同じ流れで印刷する: 前回の印刷設定があればそれを、なければ既定の表題を使い、
+        /// 印刷されたら履歴の historyField に日付を入れ、設定を strPrtFileName に保存する
+        /// </summary>
+        private void PrintDocumentAs(LayoutFormatType type, string strPrtFileName, string historyField, string text, string title, string comment, string sumTitle)
+        {
             // 印刷前の確認で取り消されたら印刷しない
             if (ResetZenkaiSeikyu() == false)
             {
                 return;
             }
             frmPrtMitumori objFrmPrt = new frmPrtMitumori();
-            objFrmPrt.LayoutType = LayoutFormatType.Mitumori;
-            string strPrtFileName = "MITUMORI.dat";
-            PrtData tmpPrtData = default(PrtData);
-            // 前回の印刷設定があればそれを、なければ見積書の既定の表題を使う
-            if (EasyMitData.ReadPrtData(ref tmpPrtData, strPrtFileName) == true)
-            {
-                objFrmPrt.prtdata = tmpPrtData;
-                objFrmPrt.DocData = DocData;
-                objFrmPrt.EnvInfo = EnvInfo;
-            }
-            else
-            {
-                objFrmPrt.Text = "見積書印刷";
-                objFrmPrt.txtPrtTitle.Text = "御 見 積 書";
-                objFrmPrt.txtPrtComment.Text = "下記の通り御見積申し上げます。";
-                objFrmPrt.txtPrtSumTitle.Text = "御見積金額";
-                objFrmPrt.DocData = DocData;
-                objFrmPrt.EnvInfo = EnvInfo;
-            }
-            objFrmPrt.ShowDialog();
-            if (objFrmPrt.bPrinted == true)
-            {
-                this.UpdHistory("見積");
-            }
-            if (objFrmPrt.nPeviewCount > 0)
-            {
-                EnvInfo = objFrmPrt.EnvInfo;
-            }
-            tmpPrtData = objFrmPrt.prtdata;
-            EasyMitData.SavePrtData(tmpPrtData, strPrtFileName);
-        }
-
-        private void btnPrt02_Click(object sender, EventArgs e)
-        {
-            if (ResetZenkaiSeikyu() == false)
-            {
-                return;
-            }
-            frmPrtMitumori objFrmPrt = new frmPrtMitumori();
-            objFrmPrt.LayoutType = LayoutFormatType.Nouhin;
-            string strPrtFileName = "NOUHIN.dat";
+            objFrmPrt.LayoutType = type;
             PrtData tmpPrtData = default(PrtData);
             if (EasyMitData.ReadPrtData(ref tmpPrtData, strPrtFileName) == true)
             {
                 objFrmPrt.prtdata = tmpPrtData;
-                objFrmPrt.DocData = DocData;
-                objFrmPrt.EnvInfo = EnvInfo;
             }
             else
             {
-                objFrmPrt.Text = "納品書印刷";
-                objFrmPrt.txtPrtTitle.Text = "納 品 書";
-                objFrmPrt.txtPrtComment.Text = "下記の通り納品致しました。";
-                objFrmPrt.txtPrtSumTitle.Text = "合計金額";
-                objFrmPrt.DocData = DocData;
-                objFrmPrt.EnvInfo = EnvInfo;
+                objFrmPrt.Text = text;
+                objFrmPrt.txtPrtTitle.Text = title;
+                objFrmPrt.txtPrtComment.Text = comment;
+                objFrmPrt.txtPrtSumTitle.Text = sumTitle;
             }
+            objFrmPrt.DocData = DocData;
+            objFrmPrt.EnvInfo = EnvInfo;
             objFrmPrt.ShowDialog();
             if (objFrmPrt.bPrinted == true)
             {
-                this.UpdHistory("納品");
-            }
-            if (objFrmPrt.nPeviewCount > 0)
-            {
-                EnvInfo = objFrmPrt.EnvInfo;
-            }
-            tmpPrtData = objFrmPrt.prtdata;
-            EasyMitData.SavePrtData(tmpPrtData, strPrtFileName);
-        }
-
-        private void btnPrt03_Click(object sender, EventArgs e)
-        {
-            if (ResetZenkaiSeikyu() == false)
-            {
-                return;
-            }
-            frmPrtMitumori objFrmPrt = new frmPrtMitumori();
-            objFrmPrt.LayoutType = LayoutFormatType.Seikyu;
-            string strPrtFileName = "SEIKYU.dat";
-            PrtData tmpPrtData = default(PrtData);
-            if (EasyMitData.ReadPrtData(ref tmpPrtData, strPrtFileName) == true)
-            {
-                objFrmPrt.prtdata = tmpPrtData;
-                objFrmPrt.DocData = DocData;
-                objFrmPrt.EnvInfo = EnvInfo;
-            }
-            else
-            {
-                objFrmPrt.Text = "請求書印刷";
-                objFrmPrt.txtPrtTitle.Text = "請 求 書";
-                objFrmPrt.txtPrtComment.Text = "下記の通りご請求申し上げます。";
-                objFrmPrt.txtPrtSumTitle.Text = "ご請求金額";
-                objFrmPrt.DocData = DocData;
-                objFrmPrt.EnvInfo = EnvInfo;
-            }
-            objFrmPrt.ShowDialog();
-            if (objFrmPrt.bPrinted == true)
-            {
-                this.UpdHistory("請求");
+                this.UpdHistory(historyField);
             }
             if (objFrmPrt.nPeviewCount > 0)
             {
