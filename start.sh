@@ -19,5 +19,7 @@ if [ -z "${DISPLAY:-}" ]; then
     export DISPLAY=":$(cat "$log")"
     echo "virtual display $DISPLAY"
 fi
-# the program runs in the Japanese culture, as on a Japanese Windows (dates such as yy/MM/dd)
-LANG=ja_JP.UTF-8 mono "$exe" "$@"
+# the program runs in the Japanese culture, as on a Japanese Windows (dates such as yy/MM/dd);
+# FC_LANG=en keeps fontconfig from putting Japanese fonts, whose taller lines Mono's fixed-height
+# labels do not draw, in place of the Windows font names (Japanese glyphs still come from them)
+LANG=ja_JP.UTF-8 FC_LANG=en mono "$exe" "$@"

@@ -18,7 +18,7 @@ set +e
 # which must be the program's folder (template\*.tpf, 用紙情報) as when EasyMit.exe runs
 bin=tests/EasyMit.Tests/bin/Release/net48
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.* "$bin"/
-LANG=ja_JP.UTF-8 mono "$bin"/xunit.console.exe "$bin"/EasyMit.Tests.dll -noshadow "$@" | tee "$log"
+LANG=ja_JP.UTF-8 FC_LANG=en mono "$bin"/xunit.console.exe "$bin"/EasyMit.Tests.dll -noshadow "$@" | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$log" | tail -1)
