@@ -1,10 +1,11 @@
 #!/usr/bin/env bash
 # Makes sure CUPS runs with a PDF printer as the default printer (prints land in ~/PDF).
 set -eu
-if ! lpstat -r >/dev/null 2>&1; then
+running() { LC_ALL=C lpstat -r 2>/dev/null | grep -q 'scheduler is running'; }
+if ! running; then
     mkdir -p /run/cups
     setsid cupsd -f >/dev/null 2>&1 < /dev/null &
-    for i in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
+    for i in $(seq 50); do running && break; sleep 0.2; done
 fi
 # cups-pdf turns the PostScript that Mono prints (cairo) into PDF with Ghostscript. cairo puts the
 # ASCII and the other characters of one font into two fonts of the same name; Ghostscript takes them
