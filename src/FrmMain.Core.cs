@@ -106,7 +106,7 @@ namespace EasyMit
             dtHistory.Columns.Add("伝票日付");
             dtHistory.Columns.Add("合計金額");
             dtCustomer = new DataTable();
-            foreach (string column in new string[] { "コード", "会社名", "郵便番号", "住所１", "住所２", "電話番号", "FAX番号", "部署", "担当者", "フリガナ", "役職" })
+            foreach (string column in frmEnvCustomer.CustomerColumns)
             {
                 dtCustomer.Columns.Add(column);
             }
@@ -187,9 +187,7 @@ namespace EasyMit
             groupBox1.custumDraw = OnPaintGroupBox1;
             panel1.custumDraw = OnPaintPanel1;
 
-            // 品名メニュー、単位、敬称、税計算の選択肢
-            Utils.SetupItemMenu(ref m_ItemContext, dtItemList, EnvInfo, ItemMenu_Click);
-            Utils.SetUnitNameCombo(cmbUnits, dtUnitNameList);
+            // 敬称、税計算の選択肢（品名メニューと単位は ReadFiles が作る）
             tbxKeisho.Items.AddRange(new object[] { "御中", "様", "殿" });
             cmbTaxCalculation.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbTaxCalculation.Items.AddRange(new object[] { "行単位", "合計単位" });
@@ -218,11 +216,8 @@ namespace EasyMit
             dtCustomer.Clear();
             EasyMitData.ReadFiles(bReadOldFile, true, ref dtItemList, ref dtUnitNameList, ref dtHistory, ref EnvInfo, dataFolder);
             EasyMitData.ReadCsvToDt(dataFolder + "\\Customer.dat", ref dtCustomer);
-            if (m_ItemContext != null && cmbUnits != null)
-            {
-                Utils.SetupItemMenu(ref m_ItemContext, dtItemList, EnvInfo, ItemMenu_Click);
-                Utils.SetUnitNameCombo(cmbUnits, dtUnitNameList);
-            }
+            Utils.SetupItemMenu(ref m_ItemContext, dtItemList, EnvInfo, ItemMenu_Click);
+            Utils.SetUnitNameCombo(cmbUnits, dtUnitNameList);
         }
 
         /// <summary>
@@ -386,8 +381,7 @@ namespace EasyMit
                 tbxUnitPrices[i].Text = isEmpty ? "" : detail.UnitPrice;
                 tbxPrices[i].Text = isEmpty ? "" : detail.Price;
                 tbxBikous[i].Text = detail.Note;
-                int nTax = cmbTaxs[i].Items.IndexOf(Utils.GetTaxComboString(detail, EnvInfo));
-                cmbTaxs[i].SelectedIndex = (nTax < 0) ? 0 : nTax;
+                TaxComboSelect(i);
             }
 
             bComboUnitTextSet = false;

@@ -14,7 +14,7 @@ namespace EasyMit
         /// <summary>
         /// Customer.dat の列名。列は TypeOfCustomerInfo3 の順に並び、位置で読み書きします。
         /// </summary>
-        private static readonly string[] CustomerColumns = { "コード", "会社名", "郵便番号", "住所１", "住所２", "電話番号", "FAX番号", "部署", "担当者", "フリガナ", "役職" };
+        internal static readonly string[] CustomerColumns = { "コード", "会社名", "郵便番号", "住所１", "住所２", "電話番号", "FAX番号", "部署", "担当者", "フリガナ", "役職" };
 
         /// <summary>取引先一覧（呼び出し元が渡し、閉じたあとに受け取って保存する）</summary>
         public DataTable dtCustomer;
