@@ -573,7 +573,7 @@ namespace EasyMit
             String[] File;
             String Filename;
 
-            File = FullPath.Split(sc);
+            File = FullPath.Split(sc, '/');
             Filename = File[File.Length - 1];
             return Filename.Remove(Filename.Length - 4);
         }

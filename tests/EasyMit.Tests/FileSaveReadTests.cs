@@ -62,36 +62,48 @@ namespace EasyMit.Tests
         }
 
         [Fact]
-        public void SavedDocumentReadsBackEqual()
+        public void DocumentSavedInTheMainWindowIsReadBackThroughItsConditions()
         {
             string name = "保存テスト" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            TypeOfDocument7 doc = TwoLineDocument();
-            DataTable hist = NewHistory();
-            hist.Rows.Add(EasyMitData.cnNEW_HISTORY, "26/12/14");
+            FrmMain form = MainWindowTests.Open();
+            try
+            {
+                var items = Get<ComboBox[]>(form, "cmbItems");
+                MainWindowTests.Type(Get<TextBox>(form, "tbxCompanyName"), "株式会社読込商事");
+                Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
+                MainWindowTests.Type(items[0], "ボールペン");
+                MainWindowTests.Type(Get<TextBox[]>(form, "tbxItemCnts")[0], "12");
+                MainWindowTests.Type(Get<TextBox[]>(form, "tbxUnitPrices")[0], "120");
+                WithDialogs(() => Click(form, "btnSave"), dialog =>
+                {
+                    ((frmFileSave2)dialog).tbxFileName.Text = name;
+                    Click(dialog, "btnSave");
+                });
+                Assert.True(File.Exists(FilePath(name)));
+                Click(form, "btnNew");
+                Assert.Equal("", items[0].Text);
 
-            frmFileSave2 save = new frmFileSave2();
-            save.dtHist = hist;
-            save.DocData = doc;
-            save.tbxFileName.Text = EasyMitData.cnNEW_HISTORY;
-            save.bCheck = false;
-            save.Show();
-            Application.DoEvents();
-            save.tbxFileName.Text = name;
-            Click(save, "btnSave");
-            Assert.Equal(name, save.tbxFileName.Text);
-            Assert.True(File.Exists(FilePath(name)));
+                // はい, then 今月更新分 for all customers, then the saved document's row
+                var seen = WithDialogs(() => Click(form, "btnRead"), dialog =>
+                {
+                    if (dialog is frmReadConditions) Click(dialog, "btnOK");
+                    else if (dialog is frmFileRead2 read)
+                    {
+                        var grid = Get<DataGridView>(read, "dataGridView1");
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ファイル名"].Value.ToString() == name).Cells[0];
+                        Click(read, "btnRead");
+                    }
+                    else Answer(dialog, DialogResult.Yes);
+                });
 
-            DataTable narrowed = hist.Clone();
-            narrowed.Rows.Add(name, "26/12/14", "", "", "", "", "", "", "", doc.Transaction.CompanyName, "", "26/12/14", "8,941");
-            frmFileRead2 read = new frmFileRead2();
-            read.dtHist = narrowed;
-            read.Show();
-            Application.DoEvents();
-            Click(read, "btnRead");
-            Assert.Equal(DialogResult.OK, read.DialogResult);
-            Assert.Equal(name, read.readFileName);
-            Assert.Equal("コピー用紙", read.DocData.Detail[1].ItemName);
-            Assert.Equal(Bytes(doc), Bytes(read.DocData));
+                Assert.Equal(new[] { "MessageBox", "frmReadConditions", "frmFileRead2" }, seen);
+                Assert.Equal(name, Get<string>(form, "StrCurFileName"));
+                Assert.Equal("株式会社読込商事", Get<TextBox>(form, "tbxCompanyName").Text);
+                Assert.Equal("ボールペン", items[0].Text);
+                Assert.Equal("1,440", Get<TextBox[]>(form, "tbxPrices")[0].Text);
+                Assert.Equal("1,584", Get<TextBox>(form, "tbxSum").Text);
+            }
+            finally { MainWindowTests.Close(form); }
         }
 
         [Fact]

@@ -18,7 +18,7 @@ namespace EasyMit.Tests
             c.GetType().GetMethod(onEvent, Any, null, new[] { typeof(EventArgs) }, null).Invoke(c, new object[] { EventArgs.Empty });
 
         /// <summary>Enters the box, types the text and leaves it, as a user tabbing through does.</summary>
-        static void Type(Control c, string text)
+        internal static void Type(Control c, string text)
         {
             Raise(c, "OnEnter");
             c.Text = text;
