@@ -138,6 +138,8 @@ namespace EasyMit
             dataGridView1.EndEdit();
             DataRowView drv = (DataRowView)dataGridView1.CurrentRow.DataBoundItem;
             drv.EndEdit();
+            // Mono は編集を続けたまま行を詰めるので、先にセルから外れて編集を閉じる
+            dataGridView1.CurrentCell = null;
             dtCustomer.Rows.Remove(drv.Row);
         }
 

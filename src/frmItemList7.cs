@@ -1348,6 +1348,8 @@ namespace EasyMit
 					{
 						// The new row is the last row, so the destination's cursor moves onto it.
 						m_dataGridViews [ nTabNo ].CurrentCell = m_dataGridViews [ nTabNo ].Rows [ nMaxRows - 1 ].Cells[0];
+                        // As in DataToGridView, Mono's editor is reloaded so that it does not write an empty code back.
+                        m_dataGridViews [ nTabNo ].RefreshEdit();
                         //移動先に登録したデータが重複してた場合
                         if ( nTabNo != nTab )
                         {

@@ -76,18 +76,23 @@ namespace EasyMit.Tests
         [Fact]
         public void EditModeDeleteRemovesTheCurrentRow()
         {
-            DataTable dt = Customers("削除A社", "削除B社");
+            DataTable dt = Customers("削除A社", "削除B社", "削除C社");
             frmEnvCustomer form = new frmEnvCustomer();
             form.dtCustomer = dt;
             form.Show();
             Application.DoEvents();
             DataGridView grid = Get<DataGridView>(form, "dataGridView1");
+            // the cursor in the middle row's 会社名, which the grid starts editing
+            grid.Focus();
             grid.CurrentCell = grid[1, 1];
 
             Click(form, "btnDelete");
-            form.Close();
+            // a click on 終了 takes the focus first, which ends the grid's edit
+            Get<Button>(form, "btnEnd").Focus();
+            Click(form, "btnEnd");
 
-            Assert.Equal(new[] { "削除A社" }, dt.Rows.Cast<DataRow>().Select(r => (string)r[1]));
+            Assert.Equal(new[] { "削除A社", "削除C社" }, dt.Rows.Cast<DataRow>().Select(r => (string)r[1]));
+            Assert.Equal(Customers("削除C社").Rows[0].ItemArray, dt.Rows[1].ItemArray);
         }
 
         [Fact]

@@ -43,6 +43,7 @@ namespace EasyMit.Tests
             EasyMitData.GetDataFolderPath();
             TypeOfEnvironment7 env = new TypeOfEnvironment7();
             EasyMitData.InitEnvData(ref env);
+            env.isUseGraoupName = true;   // グループ化の有無: 品名A and 品名B
             frmItemList7 f = new frmItemList7();
             f.EnvInfo = env;
             f.m_dtItem = tables;
@@ -65,7 +66,7 @@ namespace EasyMit.Tests
         }
 
         [Fact]
-        public void ItemAddedThroughTheCardIsSavedInItemList1()
+        public void ItemAddedThroughTheCardAndCopiedIntoTheEmptyGroupIsSavedInBothLists()
         {
             DataTable[] tables = ItemTables();
             frmItemList7 f = OpenMaster(tables);
@@ -79,6 +80,12 @@ namespace EasyMit.Tests
             });
             Click(f, "btnAdd");
             Assert.Equal(new[] { "個", "式" }, units);
+            // 複製 of the selected first item, then the still empty, never shown 品名B as the destination
+            Click(f, "btnCopy");
+            Get<TabControl>(f, "tabControl01").SelectedIndex = 1;
+            Application.DoEvents();
+            // a click on 終了 takes the focus first, which ends the grid's edit
+            Get<Button>(f, "btnEnd").Focus();
             Click(f, "btnEnd");
 
             // FrmMain.btnItemList_Click saves every list after the master closes.
@@ -91,6 +98,9 @@ namespace EasyMit.Tests
             EasyMitData.ReadCsvToDt(folder + "\\ItemList1.dat", ref back);
             Assert.Equal(2, back.Rows.Count);
             Assert.Equal(new object[] { "B07", "クリアファイル", "クリアファイル", "式", "1,500", "A4" }, back.Rows[1].ItemArray);
+            DataTable copied = ItemTables()[1];
+            EasyMitData.ReadCsvToDt(folder + "\\ItemList2.dat", ref copied);
+            Assert.Equal(new[] { back.Rows[0].ItemArray }, copied.Rows.Cast<DataRow>().Select(r => r.ItemArray));
         }
 
         [Fact]
