@@ -33,6 +33,22 @@ namespace EasyMit
         }
 
         /// <summary>
+        /// 用紙の向きを決める。Mono は横向きの用紙を横長の PostScript に描いたうえで、CUPS にも縦の用紙と
+        /// landscape を渡すので、CUPS が各ページをさらに 90 度回す（1 ページ目だけは用紙の大きさの変更で
+        /// 元に戻る）。そのため 2 ページ目からは回って切れて出る。Mono では向きを使わず、用紙を横長の
+        /// 大きさにする。
+        /// </summary>
+        internal static void SetLandscape(PageSettings settings, bool landscape)
+        {
+            PaperSize size = settings.PaperSize;
+            if (IsMono && landscape && size.Width < size.Height)
+            {
+                settings.PaperSize = new PaperSize(size.PaperName, size.Height, size.Width);
+            }
+            settings.Landscape = landscape && !IsMono;
+        }
+
+        /// <summary>
         /// ミリ単位で印刷するラベルの枠を、Mono ではポイントに直し、Graphics をポイント単位にする。
         /// LayoutData.DrawLabel はその枠に合わせて拡大するので、部品はプレビューと同じ描き方になる。
         /// （印刷可能範囲 PrintArea は Mono では空なので、ミリのまま部品の CheckPrint に渡してよい）

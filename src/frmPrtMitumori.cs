@@ -500,7 +500,7 @@ namespace EasyMit
                     }
                 }
             }
-            doc.DefaultPageSettings.Landscape = landScape;
+            MonoGraphics.SetLandscape(doc.DefaultPageSettings, landScape);
         }
 
         /// <summary>

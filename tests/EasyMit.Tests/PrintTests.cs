@@ -167,6 +167,23 @@ namespace EasyMit.Tests
             Assert.DoesNotContain("部品27", PdfText(pdf, "-f 1 -l 1"));
             Assert.Contains("部品60", PdfText(pdf, "-f 2 -l 2"));
             Assert.Contains("6,600", PdfText(pdf, "-f 2 -l 2"));
+
+            Assert.Equal(new[] { false, false }, Landscape(pdf));
+
+            // landscape: 14 lines under the upper part of page 1, the other 16 and the totals on page 2
+            NewDocument("横複数頁物産", out env, out doc);
+            for (int i = 0; i < 30; i++)
+                SetLine(doc, i, "部品" + (i + 1).ToString("00"), 1, 100, false);
+            env.LandScape = true;
+            pdf = PrintFrom(NewDialog(LayoutFormatType.Nouhin, "納 品 書", doc, env), "横複数頁物産");
+
+            Assert.Equal(new[] { true, true }, Landscape(pdf));
+            Assert.Contains("部品14", PdfText(pdf, "-f 1 -l 1"));
+            string last = PdfText(pdf, "-f 2 -l 2");
+            Assert.Contains("部品301個100100", last);
+            Assert.Contains("小計3,000", last);
+            Assert.Contains("消費税300", last);
+            Assert.Contains("合計金額3,300", last);
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -155,5 +156,14 @@ namespace EasyMit.Tests
 
         public static int Pages(string pdf) =>
             int.Parse(Run("pdfinfo", "\"" + pdf + "\"").Split('\n').First(l => l.StartsWith("Pages:")).Substring(6).Trim());
+
+        /// <summary>Whether each page shows wider than high: pdfinfo's page size, turned by the page's rot.</summary>
+        public static bool[] Landscape(string pdf)
+        {
+            string info = Run("pdfinfo", "-f 1 -l 999 \"" + pdf + "\"");
+            var sizes = Regex.Matches(info, @"Page +\d+ size: +([\d.]+) x ([\d.]+)").Cast<Match>();
+            var rots = Regex.Matches(info, @"Page +\d+ rot: +(\d+)").Cast<Match>();
+            return sizes.Zip(rots, (size, rot) => (double.Parse(size.Groups[1].Value) > double.Parse(size.Groups[2].Value)) == (int.Parse(rot.Groups[1].Value) % 180 == 0)).ToArray();
+        }
     }
 }
