@@ -36,12 +36,12 @@ namespace EasyMit
         /// 用紙の向きを決める。Mono は横向きの用紙を横長の PostScript に描いたうえで、CUPS にも縦の用紙と
         /// landscape を渡すので、CUPS が各ページをさらに 90 度回す（1 ページ目だけは用紙の大きさの変更で
         /// 元に戻る）。そのため 2 ページ目からは回って切れて出る。Mono では向きを使わず、用紙を横長の
-        /// 大きさにする。
+        /// 大きさにし、縦向きに戻すときは縦長に戻す（Mono の用紙一覧はどれも Custom なので A4 を探しても戻らない）。
         /// </summary>
         internal static void SetLandscape(PageSettings settings, bool landscape)
         {
             PaperSize size = settings.PaperSize;
-            if (IsMono && landscape && size.Width < size.Height)
+            if (IsMono && landscape == (size.Width < size.Height))
             {
                 settings.PaperSize = new PaperSize(size.PaperName, size.Height, size.Width);
             }

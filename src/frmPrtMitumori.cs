@@ -515,6 +515,8 @@ namespace EasyMit
                 dlg.Size = new Size(env.PreviewWidth, env.PreviewHeight);
             }
             dlg.WindowState = (env.PreviewState == FormWindowState.Minimized) ? FormWindowState.Normal : env.PreviewState;
+            // 前のプレビューの印刷の制御が残っていると、Mono はその画面へページを描くので、新しい画面が空になる
+            dlg.Document.PrintController = new StandardPrintController();
             dlg.ShowDialog(owner);
             env.PreviewState = dlg.WindowState;
             if (dlg.WindowState == FormWindowState.Normal)

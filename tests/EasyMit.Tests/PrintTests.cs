@@ -242,22 +242,36 @@ namespace EasyMit.Tests
         }
 
         [Fact]
-        public void PreviewCountsAndHandsOptionsBackToEnvironment()
+        public void PreviewsShowTheirPagesAndHandOptionsBackToEnvironment()
         {
             NewDocument("プレビュー商会", out TypeOfEnvironment7 env, out TypeOfDocument7 doc);
-            SetLine(doc, 0, "見本", 1, 100, false);
+            for (int i = 0; i < 16; i++)
+                SetLine(doc, i, "見本" + (i + 1), 1, 100, false);
             InstallLayouts();
             frmPrtMitumori form = NewDialog(LayoutFormatType.Mitumori, "御 見 積 書", doc, env);
             form.Show();
             Application.DoEvents();
             Get<CheckBox>(form, "chkIncludeTax").Checked = true;
-            WhenShown<PrintPreviewDialog>(preview => preview.Close());
-            Click(form, "btnPreview");
-            form.Close();
+            // a landscape preview, then a portrait one in the same dialog
+            bool[] shown = new bool[2];
+            for (int i = 0; i < 2; i++)
+            {
+                int n = i;
+                Get<CheckBox>(form, "chkLandScape").Checked = (n == 0);
+                WhenShown<PrintPreviewDialog>(preview => { shown[n] = ShowsPage(preview.PrintPreviewControl); preview.Close(); });
+                Click(form, "btnPreview");
+            }
 
-            Assert.Equal(1, form.nPeviewCount);
+            Assert.Equal(new[] { true, true }, shown);
+            Assert.Equal(2, form.nPeviewCount);
             Assert.True(form.EnvInfo.includeTax);
             Assert.False(form.bPrinted);
+
+            // printed after the landscape preview: a portrait page with the totals
+            string pdf = PrintedPdf(() => Click(form, "btnPrint"), "プレビュー商会");
+            form.Close();
+            Assert.Equal(new[] { false }, Landscape(pdf));
+            Assert.Contains("合計金額1,760", PdfText(pdf));
         }
     }
 }

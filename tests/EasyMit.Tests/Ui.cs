@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -164,6 +165,22 @@ namespace EasyMit.Tests
             var sizes = Regex.Matches(info, @"Page +\d+ size: +([\d.]+) x ([\d.]+)").Cast<Match>();
             var rots = Regex.Matches(info, @"Page +\d+ rot: +(\d+)").Cast<Match>();
             return sizes.Zip(rots, (size, rot) => (double.Parse(size.Groups[1].Value) > double.Parse(size.Groups[2].Value)) == (int.Parse(rot.Groups[1].Value) % 180 == 0)).ToArray();
+        }
+
+        /// <summary>
+        /// Whether a print preview control shows a page: some of its pixels are the page's white, not the grey behind it.
+        /// </summary>
+        public static bool ShowsPage(Control preview)
+        {
+            Application.DoEvents();
+            using (var bitmap = new Bitmap(preview.Width, preview.Height))
+            {
+                preview.DrawToBitmap(bitmap, new Rectangle(Point.Empty, preview.Size));
+                for (int x = 0; x < bitmap.Width; x += 4)
+                    for (int y = 0; y < bitmap.Height; y += 4)
+                        if (bitmap.GetPixel(x, y).ToArgb() == Color.White.ToArgb()) return true;
+            }
+            return false;
         }
     }
 }
