@@ -568,25 +568,27 @@ namespace EasyMit
         {
             if (File.Exists(name))
             {
-                Bitmap bm = new Bitmap(name);
-                int w2 = bm.Width;
-                int h2 = bm.Height;
-                if ((w2 > w) || (h2 > h))
+                using (Bitmap bm = new Bitmap(name))
                 {
-                    float xx = ((float)w2) / w;
-                    float yy = ((float)h2) / h;
-                    if (xx >= yy)
+                    int w2 = bm.Width;
+                    int h2 = bm.Height;
+                    if ((w2 > w) || (h2 > h))
                     {
-                        w2 = (int)w;
-                        h2 = (int)(((float)h2) / xx);
+                        float xx = ((float)w2) / w;
+                        float yy = ((float)h2) / h;
+                        if (xx >= yy)
+                        {
+                            w2 = (int)w;
+                            h2 = (int)(((float)h2) / xx);
+                        }
+                        else
+                        {
+                            w2 = (int)(((float)w2) / yy);
+                            h2 = (int)h;
+                        }
                     }
-                    else
-                    {
-                        w2 = (int)(((float)w2) / yy);
-                        h2 = (int)h;
-                    }
+                    g.DrawImage(bm, x + ((w - w2) / 2), y + ((h - h2) / 2), w2, h2);
                 }
-                g.DrawImage(bm, x + ((w - w2) / 2), y + ((h - h2) / 2), w2, h2);
             }
         }
 
