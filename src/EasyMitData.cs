@@ -1204,7 +1204,7 @@ namespace EasyMit
             int szLen = 0;
             int nIndex = 0;
 
-            sRet = "";
+            sRet = str;
 
             bytArray = System.Text.Encoding.Unicode.GetBytes(str);
 
@@ -2394,7 +2394,7 @@ namespace EasyMit
                     }
                 }
 
-                if (File.Exists(dataBackupFolder + "\\EasyMit6\\Data\\EnvInfo.dat"))
+                else if (File.Exists(dataBackupFolder + "\\EasyMit6\\Data\\EnvInfo.dat"))
                 {
                     string EnvInfoFilePath = dataBackupFolder + "\\EasyMit6\\Data\\EnvInfo.dat";
                     try
@@ -2597,7 +2597,8 @@ namespace EasyMit
             }
             catch
             {
-                File.Copy(AppDomain.CurrentDomain.BaseDirectory + "CRM.mdb", GetDataFolderPath() + "\\CRM.mdb");
+                if (!File.Exists(GetDataFolderPath() + "\\CRM.mdb"))
+                    File.Copy(AppDomain.CurrentDomain.BaseDirectory + "CRM.mdb", GetDataFolderPath() + "\\CRM.mdb");
                 success = false;
             }
 
