@@ -1495,7 +1495,7 @@ namespace EasyMit
 			PageRect.Width  = (int)(PageRect.Width  * 25.4f / 100.0f);
 			PageRect.Height = (int)(PageRect.Height * 25.4f / 100.0f);
 
-			RectangleF PrintRect = e.PageSettings.PrintableArea;
+			RectangleF PrintRect = MonoGraphics.PrintableArea(e.PageSettings);
 
 			PrintRect.X = (int)(PrintRect.X * 25.4f / 100.0f);
 			PrintRect.Y = (int)(PrintRect.Y * 25.4f / 100.0f);

@@ -317,10 +317,9 @@ namespace EasyMit
 			if ((bSenderData) && (ZipPrintMode != 0))
 			{
 				PointF PointBottomLeft = new PointF(Position.Left, Position.Top + Height);
-				// The horizontal test is against the left edge, but the vertical test fires when
-				// the box is above the bottom edge, while the shift is applied only when it is
-				// below.
-				if ((PointBottomLeft.X < PrintArea.Left) || (PointBottomLeft.Y < PrintArea.Bottom))
+				// The horizontal test is against the left edge and the vertical test fires when
+				// the box is below the bottom edge, matching the shift applied below.
+				if ((PointBottomLeft.X < PrintArea.Left) || (PointBottomLeft.Y > PrintArea.Bottom))
 				{
 					if (ZipPrintMode == 1)
 					{

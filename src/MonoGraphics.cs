@@ -51,7 +51,7 @@ namespace EasyMit
         /// <summary>
         /// ミリ単位で印刷するラベルの枠を、Mono ではポイントに直し、Graphics をポイント単位にする。
         /// LayoutData.DrawLabel はその枠に合わせて拡大するので、部品はプレビューと同じ描き方になる。
-        /// （印刷可能範囲 PrintArea は Mono では空なので、ミリのまま部品の CheckPrint に渡してよい）
+        /// （印刷可能範囲 PrintArea はミリのまま部品の CheckPrint に渡す）
         /// </summary>
         internal static void LabelInPoints(Graphics g, bool printing, ref RectangleF bounds)
         {
@@ -60,6 +60,14 @@ namespace EasyMit
                 g.PageUnit = GraphicsUnit.Point;
                 bounds = new RectangleF(bounds.X * PointsPerMM, bounds.Y * PointsPerMM, bounds.Width * PointsPerMM, bounds.Height * PointsPerMM);
             }
+        }
+
+        /// <summary>
+        /// 印刷可能範囲（1/100 インチ）。Mono のプリンタは空の範囲を返すので、用紙全体とする。
+        /// </summary>
+        internal static RectangleF PrintableArea(PageSettings settings)
+        {
+            return IsMono ? new RectangleF(PointF.Empty, settings.Bounds.Size) : settings.PrintableArea;
         }
 
         /// <summary>

@@ -110,6 +110,9 @@ namespace EasyMit.Tests
         {
             // 既定の官製はがき 縦書き: 住所・氏名・差出人は縦書き（DirectionVertical）で描かれる
             var form = OpenAddressForm(1, Customer("株式会社縦書商会", "060-0042", "北海道札幌市中央区大通西", "北野次郎"));
+            // 差出人の郵便番号は「はみ出す場合は印刷しない」でも、用紙に収まるので印刷される
+            form.EnvInfo.Post = "540-0001";
+            ((ZipObj)form.AtenaData.SearchObj("ZipObj", true)).ZipPrintMode = 2;
             Get<CheckBox>(form, "checkBox_sender").Checked = true;
             string text = PdfText(PrintedPdf(() =>
                 WithDialogs(() => Click(form, "button_print"), f => f.DialogResult = DialogResult.OK), "株式会社縦書商会"));
@@ -120,6 +123,7 @@ namespace EasyMit.Tests
             Assert.Contains("株式会社縦書商会", text);
             Assert.Contains("北海道札幌市中央区大通西", text);
             Assert.Contains("差出商会", text);
+            Assert.Contains("5400001", text);
         }
 
         [Fact]
