@@ -20,32 +20,25 @@ namespace ExtensibleDialogs
   }
 
   /// <summary>
-  /// Fixed offsets 0, 4 and 8 fit 4-byte pointers only; with a 64-bit process hWndFrom needs 8
-  /// bytes and the later fields would overlap it.
+  /// Sequential layout lets hWndFrom and idFrom take the pointer size of the process, so code
+  /// follows them at the native offset.
   /// </summary>
-  [StructLayout(LayoutKind.Explicit)]
+  [StructLayout(LayoutKind.Sequential)]
   internal struct NMHDR
   {
-    [FieldOffset(0)]
     public IntPtr hWndFrom;
-    [FieldOffset(4)]
-    public ushort idFrom;
-    [FieldOffset(8)]
+    public UIntPtr idFrom;
     public ushort code;
   }
 
-  [StructLayout(LayoutKind.Explicit)]
+  [StructLayout(LayoutKind.Sequential)]
   internal struct OfNotify
   {
-    [FieldOffset(0)]
     public NMHDR hdr;
     /// <summary>
-    /// Offset 12 follows NMHDR's fixed 12-byte size here, so these offsets must move together with
-    /// NMHDR's.
+    /// These fields follow NMHDR, whose size depends on the pointer size of the process.
     /// </summary>
-    [FieldOffset(12)]
     public IntPtr ipOfn;
-    [FieldOffset(16)]
     public IntPtr ipFile; // <=> LPWSTR* lpszFile;
   }
 
