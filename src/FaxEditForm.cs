@@ -176,7 +176,7 @@ namespace EasyMit
 			}
 			else
 			{
-				this.CurPage = 1;
+				this.CurPage = 0;
 				this.nPrintIndex++;
 				if (this.infoCustomeres.Count <= this.nPrintIndex)
 				{
