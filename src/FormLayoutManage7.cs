@@ -327,6 +327,10 @@ namespace EasyMit
 				DispName += "(標準)";
 				listView1.Items[m_NoDeleteIndex].Text = DispName;
 			}
+			if (m_SelectIndex >= m_filelist.Length)
+			{
+				m_SelectIndex = -1;
+			}
 			if (-1 < m_SelectIndex)
 			{
 				listView1.Items[m_SelectIndex].Selected = true;
@@ -501,7 +505,8 @@ namespace EasyMit
 				}
 				catch
 				{
-			
+					MessageBox.Show("レイアウトの保存に失敗しました。", "保存エラー", MessageBoxButtons.OK);
+					return;
 				}
 				finally
 				{
@@ -545,7 +550,8 @@ namespace EasyMit
 				}
 				catch
 				{
-			
+					MessageBox.Show("レイアウトの保存に失敗しました。", "保存エラー", MessageBoxButtons.OK);
+					return false;
 				}
 				finally
 				{
