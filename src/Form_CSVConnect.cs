@@ -242,7 +242,7 @@ namespace EasyMit
             for (int i = 0; i < StrList.Count; i++)
             {
                 //両側に「"」があると挿入できない
-                if (StrList[i].IndexOf('"') == 0 &&
+                if (StrList[i] != null && StrList[i].IndexOf('"') == 0 &&
                     StrList[i].LastIndexOf('"') == StrList[i].Length - 1)
                 {
                     // Only a value that both starts and ends with a quote loses them, and inner
@@ -330,8 +330,8 @@ namespace EasyMit
             List<string> strList = new List<string>();
             foreach (string[] str in CSVList)
             {
-                // Rows without a cell at csvIndex are skipped, so the result can be shorter than
-                // CSVList.
+                // Rows without a cell at csvIndex give null, so the result has one entry per
+                // CSVList row.
                 if (str.Length > csvIndex)
                 {
                     try
@@ -341,6 +341,10 @@ namespace EasyMit
                     catch
                     {
                     }
+                }
+                else
+                {
+                    strList.Add(null);
                 }
             }
             return strList;
