@@ -209,7 +209,7 @@ namespace EasyMit
             for (int i = 0; i < tmpCsvList.Count; i++)
             {
                 //先頭と末尾が""のみデータの時は""を取り除く
-                if (tmpCsvList[i].IndexOf('"') == 0 && tmpCsvList[i].LastIndexOf('"') == tmpCsvList[i].Length - 1)
+                if (tmpCsvList[i] != null && tmpCsvList[i].IndexOf('"') == 0 && tmpCsvList[i].LastIndexOf('"') == tmpCsvList[i].Length - 1)
                 {
                     tmpCsvList[i] = tmpCsvList[i].Remove(0, 1);
                     tmpCsvList[i] = tmpCsvList[i].Remove(tmpCsvList[i].Length - 1, 1);
@@ -275,8 +275,8 @@ namespace EasyMit
             List<String> tmpList = new List<string>();
             foreach (string[] items in selectCSVList)
             {
-                // Rows without this column are skipped, so the returned list can be shorter than
-                // the row count.
+                // Rows without this column add null, so the returned list keeps one entry per
+                // row.
                 if (items.Length > csvIndex)
                 {
                     try
@@ -285,6 +285,7 @@ namespace EasyMit
                     }
                     catch { }
                 }
+                else tmpList.Add(null);
             }
             return tmpList;
         }
@@ -349,13 +350,14 @@ namespace EasyMit
         {
             btnAttach.Enabled = false;
             btnDettach.Enabled = false;
-            // The selection counts are tested first, so GetSelectItem is used as an index into
-            // SelectNumList only when a field is selected. It returns -1 otherwise.
-            if (listBoxCSV.SelectedItems.Count == 1 && listBoxDB.SelectedItems.Count == 1 && SelectNumList[GetSelectItem()] == -1)
+            // GetSelectItem returns -1 when no field is selected or the item matches no field, and
+            // is used as an index into SelectNumList only otherwise.
+            int dbIndex = GetSelectItem();
+            if (listBoxCSV.SelectedItems.Count == 1 && listBoxDB.SelectedItems.Count == 1 && dbIndex >= 0 && SelectNumList[dbIndex] == -1)
             {
                 btnAttach.Enabled = true;
             }
-            if (listBoxDB.SelectedItems.Count == 1 && SelectNumList[GetSelectItem()] != -1)
+            if (listBoxDB.SelectedItems.Count == 1 && dbIndex >= 0 && SelectNumList[dbIndex] != -1)
             {
                 btnDettach.Enabled = true;
             }
@@ -384,7 +386,8 @@ namespace EasyMit
                 if (s == tmp) break;
                 widthIndex ++;
             }
-            // With no match, the result equals DataTitle.Length, not -1.
+            // With no match, the result is -1.
+            if (widthIndex >= DataTitle.Length) return -1;
             return widthIndex;
         }
 
@@ -430,7 +433,14 @@ namespace EasyMit
             // changes.
             int[] tmpNum = (int[])LoadItems(appdataStr + "\\CORPUS\\" + Properties.Resources.ApplicationName + "\\NumList2.obj");
             if (tmpNum == null) return;
-            SelectNumList = tmpNum;
+            // 現在の割り当てを解除
+            foreach (Boolean[] memberFlg in AllocationCSV)
+                for (int i = 0; i < memberFlg.Length; i++) memberFlg[i] = true;
+            for (int i = 0; i < SelectNumList.Length; i++)
+            {
+                SelectNumList[i] = i < tmpNum.Length ? tmpNum[i] : -1;
+                for (int j = 0; j < MapDB.GetLength(0); j++) MapDB[j, i] = null;
+            }
 
             //前回の割り当てをマッピング
             for (int i = 0; i < SelectNumList.Length; i++)
