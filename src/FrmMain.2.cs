@@ -494,7 +494,15 @@ namespace EasyMit
                         string tmpCompanyName = TmpDocData.Transaction.CompanyName;
                         string tmpReceiptNo = TmpDocData.Transaction.ReceiptNo;
                         // 文字列から日付へ変換
-                        DateTime dateTimeNow = DateTime.Parse(rows2[i]["伝票日付"].ToString());
+                        DateTime dateTimeNow;
+                        try
+                        {
+                            dateTimeNow = DateTime.Parse(rows2[i]["伝票日付"].ToString());
+                        }
+                        catch
+                        {
+                            dateTimeNow = DateTime.Parse(rows2[i][ListType == 1 ? "請求" : "見積"].ToString());
+                        }
 
                         if (startDate <= dateTimeNow && dateTimeNow <= endDate)
                         {
@@ -891,7 +899,7 @@ namespace EasyMit
                         // 消費税が異なる表示
                         if (taxChangedFlg == true)
                         {
-                            // Both warnings replace the merged base rate with the environment
+                            // This warning replaces the merged base rate with the environment
                             // rate. Per-line Tax values copied from the source documents are left
                             // unchanged.
                             GouseiDoc.PriceCalc.BaseTaxPercent = this.EnvInfo.TaxPercent;
@@ -902,7 +910,6 @@ namespace EasyMit
                         // 消費税計算方法が異なる表示
                         if (calcTaxChangedFlg == true)
                         {
-                            GouseiDoc.PriceCalc.BaseTaxPercent = this.EnvInfo.TaxPercent;
                             MessageBox.Show("消費税計算方法の設定の異なるデータが含まれます。 \n" +
                                 "最初に読み込んだファイルの設定で計算されます。", "注意",
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
