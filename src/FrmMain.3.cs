@@ -297,6 +297,13 @@ namespace EasyMit
      {
       FlgProc = true;
      }
+     else
+     {
+      this.FlgDataLock = false;
+      this.AddControl(scroll_top);
+      this.FlgDataLock = true;
+      return;
+     }
     }
     // On Yes, a new row is inserted at line_no and that new row becomes the comment.
     if (FlgProc)
@@ -330,6 +337,13 @@ namespace EasyMit
        System.Windows.Forms.DialogResult.Yes)
      {
       FlgProc = true;
+     }
+     else
+     {
+      this.FlgDataLock = false;
+      this.AddControl(scroll_top);
+      this.FlgDataLock = true;
+      return;
      }
     }
     //Lockが無効になる事象があったので

@@ -105,6 +105,17 @@ namespace EasyMit.Tests
                 Assert.Equal("2,300", Shown(form, "tbxSmallSum"));
                 Assert.Equal("224", Shown(form, "tbxTax"));
                 Assert.Equal("2,524", Shown(form, "tbxSum"));
+
+                // 小計・コメントへの変更を「いいえ」で断ると、行はそのまま残る
+                foreach (string type in new[] { EasyMitData.STRING_LINETYPE_SYOUKEI, EasyMitData.STRING_LINETYPE_COMMENT })
+                {
+                    Raise(taxes[0], "OnEnter");
+                    Assert.Single(Answered(() => taxes[0].SelectedItem = type, DialogResult.No));
+                    Assert.Equal("みかん", Line(form, 0).ItemName);
+                    Assert.Equal(EasyMitData.LINETYPE_TAX_REDICED, Line(form, 0).LineType);
+                    Assert.Equal("8%", taxes[0].Text);
+                }
+                Assert.Equal("2,524", Shown(form, "tbxSum"));
             }
             finally { Close(form); }
         }
