@@ -787,10 +787,13 @@ namespace EasyMit
                 TotalC = TotalC + Hist[pos++];
             } while (TotalC < st0);
             p0 = pos - 1;
-            do
+            if (pos < 256)
             {
-                TotalC = TotalC + Hist[pos++];
-            } while (TotalC < st50);
+                do
+                {
+                    TotalC = TotalC + Hist[pos++];
+                } while (TotalC < st50 && pos < 256);
+            }
 
             int p100;
             if (pos < 256)
@@ -807,7 +810,7 @@ namespace EasyMit
             for (pos = 0; pos < 256; pos++)
             {
                 int wVal = 0;
-                if (pos > p100)
+                if (pos > p100 || (pos == p100 && p100 == p0))
                 {
                     wVal = 255;
                 }

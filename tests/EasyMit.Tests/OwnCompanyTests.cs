@@ -213,6 +213,19 @@ namespace EasyMit.Tests
         }
 
         [Fact]
+        public void AutoAdjustKeepsABlankPageWhite()
+        {
+            // 「自動調整」（button_Auto）: 白だけの画像はそのまま白
+            using (Bitmap page = new Bitmap(100, 100))
+            {
+                using (Graphics g = Graphics.FromImage(page)) g.Clear(Color.White);
+                GImageObj image = new GImageObj(page);
+                image.AutoLevelizer();
+                Assert.Equal(Color.White.ToArgb(), image.curImage.GetPixel(50, 50).ToArgb());
+            }
+        }
+
+        [Fact]
         public void ScannerRefusesAnExistingFileAndAMissingLibrary()
         {
             string page = ScannerPage(40, 30);
