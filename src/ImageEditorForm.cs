@@ -232,8 +232,8 @@ namespace EasyMit
                 int xsize = 0;
                 int ysize = 0;
 
-                orgBitMap.TrimSize.Width = xsize;
-                orgBitMap.TrimSize.Height = ysize;
+                xsize = orgBitMap.TrimSize.Width;
+                ysize = orgBitMap.TrimSize.Height;
 
                 Size imageSize = orgBitMap.curImage.Size;
                 int w = imageSize.Width;
