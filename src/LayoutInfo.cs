@@ -214,6 +214,7 @@ namespace EasyMit
 				}
 
 				writer.Close();
+				bRetc = true;
 			}
 			catch
 			{
@@ -223,7 +224,7 @@ namespace EasyMit
 				}
 				bRetc = false;
 			}
-			// bRetc is never set to true, so callers get false whether or not the write succeeded.
+			// bRetc is true only when the write succeeded.
 			return bRetc;
 		}
 
