@@ -137,13 +137,14 @@ namespace EasyMit
             try
             {
                 // Overwrites the file. Any exception while opening or writing is caught here and
-                // not reported to the caller. Both load and save use Shift_JIS, so only characters
-                // it can represent survive a round trip.
+                // shown to the user in a message box. Both load and save use Shift_JIS, so only
+                // characters it can represent survive a round trip.
                 sw = new System.IO.StreamWriter(FileName, false, Encoding.GetEncoding("Shift_JIS"));
                 sw.Write(WriteText);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("保存できませんでした。\n" + ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
