@@ -118,7 +118,7 @@ namespace EasyMit
             }
 
             // 事業部名
-            if (CompanyName.Length > MaxRow) {
+            if (DivisionName != "") {
                 if (DivisionName.Length > MaxRow) {
                     MaxRow = DivisionName.Length;
                 }
@@ -701,9 +701,9 @@ namespace EasyMit
                         // names stay aligned with the other lines.
                         py += (divY + size) * MaxCharSei;
                         py = DrawWordTate(g, objFont, DrawBrush, strFormat, px, py, size, divY, MaxCharMei, wline[0]);
-                        // This line needs at least two parts. A name with no whitespace yields one
-                        // part, and reading wline[1] then throws.
-                        py = DrawWordTate(g, objFont, DrawBrush, strFormat, px, py, size, divY, MaxCharKei, wline[1]);
+                        // A name with no whitespace yields one part and has no honorific to draw.
+                        if (wline.Count > 1)
+                            py = DrawWordTate(g, objFont, DrawBrush, strFormat, px, py, size, divY, MaxCharKei, wline[1]);
                     }
                     px -= size * 1.25F;
                 }
@@ -728,7 +728,8 @@ namespace EasyMit
                         // byte plus one gap per character.
                         px += MaxByteSei * size / 2 + divX * MaxCharSei;
                         px = DrawWordYoko(g, objFont, DrawBrush, strFormat, px, py, size, divX, MaxCharMei, MaxByteMei, wline[0]);
-                        px = DrawWordYoko(g, objFont, DrawBrush, strFormat, px, py, size, divX, MaxCharKei, MaxByteKei, wline[1]);
+                        if (wline.Count > 1)
+                            px = DrawWordYoko(g, objFont, DrawBrush, strFormat, px, py, size, divX, MaxCharKei, MaxByteKei, wline[1]);
                     }
                     py += size * 1.25F;
                 }
