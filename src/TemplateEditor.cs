@@ -299,9 +299,6 @@ namespace EasyMit
                 writer = new System.IO.StreamWriter(FileName, false, Encoding.GetEncoding("Shift_JIS"));
                 writer.Write(template);
             }
-            catch
-            {
-            }
             finally
             {
                 if (writer != null)
@@ -559,6 +556,7 @@ namespace EasyMit
                 this.PrevPos = e.Location;
                 this.StartPos = e.Location;
                 this.StratRect = this.SelectObj.Position;
+                this.BaseRatio = this.SelectObj.Position.Width / this.SelectObj.Position.Height;
                 this.MoveHandle = 8;
                 // Only a rectangle returns here. A line falls through to the code below, which
                 // runs the handle test against the new 1 x 1 object and replaces MoveHandle 8 with
