@@ -203,9 +203,9 @@ namespace EasyMit
 				buff = buff.Trim();
 				if ((buff.Length > 0) && (buff.Substring(0, 1) != ";"))
 				{	// ；はコメント文字。
-					// A plain comma split is used, so a quoted text that contains a comma moves
-					// every later field along.
-					string[] tArray = buff.Split(new char[] {','});
+					// Commas inside double quotes do not split fields, so a quoted text may
+					// contain a comma.
+					string[] tArray = GetCSV(buff);
 
 					if (tArray.Length > 1)
 					{
