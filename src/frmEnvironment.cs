@@ -964,9 +964,9 @@ namespace EasyMit
 		{
 			try
 			{
-				// NumericUpDown throws when a value is outside Minimum/Maximum (numGroup 2–5,
-				// numFontSize 10–16). The first throw skips every later assignment, and those
-				// controls keep their designer values.
+				// NumericUpDown throws when a value is outside Minimum/Maximum, so numGroup (2–5)
+				// and numFontSize (10–16) are clamped into range. The first throw skips every later
+				// assignment, and those controls keep their designer values.
 				this.numTax.Value = (decimal)this.EnvInfo.TaxPercent;
 				this.numReducedTax.Value = (decimal)this.EnvInfo.ReducedTaxPercent;
 				this.chkSameNoDisp.Checked = this.EnvInfo.isSameNoDisp;
@@ -984,9 +984,9 @@ namespace EasyMit
 					tbxGroupName[item].Text = EnvInfo.strItemListTabNames[item];
 				}
 				chkUseGroup.Checked = this.EnvInfo.isUseGraoupName;
-				numGroup.Value = this.EnvInfo.groupNameNum;
+				numGroup.Value = Math.Min(numGroup.Maximum, Math.Max(numGroup.Minimum, this.EnvInfo.groupNameNum));
 
-				this.numFontSize.Value = this.EnvInfo.CorpNameSize;
+				this.numFontSize.Value = Math.Min(numFontSize.Maximum, Math.Max(numFontSize.Minimum, this.EnvInfo.CorpNameSize));
 				// Index and enum are cast directly, so the combo item order must match
 				// RoundProcessing's numbering; the same holds for cmbFont and typeFontType.
 				this.cmbRound.SelectedIndex = (int)this.EnvInfo.PriceRound;
