@@ -119,8 +119,8 @@ namespace EasyMit
         }
 
         /// <summary>
-        /// Copies only when exactly one row is selected. The grid row index is used as the dtItem
-        /// row index, so grid order must match table order. The copy keeps the same code.
+        /// Copies only when exactly one row is selected. The dtItem row bound to the selected grid
+        /// row is copied. The copy keeps the same code.
         /// </summary>
         private void btnCopy_Click(object sender, EventArgs e)
         {
@@ -128,10 +128,9 @@ namespace EasyMit
             {
                 if (1 <= this.dataGridView1.SelectedRows.Count)
                 {
-                    int index = this.dataGridView1.SelectedRows[0].Index;
                     if (this.dataGridView1.SelectedRows.Count == 1)
                     {
-                        object[] itemArray = this.dtItem.Rows[index].ItemArray;
+                        object[] itemArray = ((DataRowView)this.dataGridView1.SelectedRows[0].DataBoundItem).Row.ItemArray;
                         this.dtItem.Rows.Add(itemArray);
                     }
                     // Runs even when nothing was copied.
