@@ -695,15 +695,18 @@ namespace EasyMit
 					string [ , ] strCSVDate = fc.MapDB;
 					int nRecMax             = fc.CSVLen() ;
 
-					// Duplicate removal and the grid rebuild run only when every record was added.
-					// After a partial failure, the records that were added stay in the table.
-					if ( AddCsvData ( strCSVDate , nRecMax , nTabNo ) )
+					// The grid is rebuilt after every import, so records added before a failure are
+					// shown. Duplicate removal runs only when every record was added.
+					GridViewToData();
+					bool bAllAdded = AddCsvData ( strCSVDate , nRecMax , nTabNo );
+
+					//テーブルの情報をデータグリッドビューに書き込み
+					DataToGridView();
+
+					if ( bAllAdded )
 					{
 						//重複したデータを削除し
 						OverlapCheck ( );
-
-						//テーブルの情報をデータグリッドビューに書き込み
-						DataToGridView();
 
 						Cursor.Current = Cursors.Default;
 						MessageBox.Show ( "インポートを完了しました。" , "完了" );
@@ -935,8 +938,8 @@ namespace EasyMit
 		}	//<-- btnDelMulti_Click()
 
 		/// <summary>
-		/// This changes MultiSelect only on grid nTab. While the mode is on, only the delete button
-		/// and this toggle are enabled.
+		/// Turning the mode on sets MultiSelect on grid nTab, and turning it off clears it on every
+		/// grid. While the mode is on, only the delete button and this toggle are enabled.
 		/// </summary>
 		private void setMultiDelMode ( bool bMode , int nTab)
 		{
@@ -965,7 +968,10 @@ namespace EasyMit
 				//一括削除モード解除します。
 				ResetInfo();
 
-				m_dataGridViews[nTab].MultiSelect = false;
+				foreach (DataGridView dgv in m_dataGridViews)
+				{
+					dgv.MultiSelect = false;
+				}
 			}
 			// The current row is reselected so that the delete button has a selection after the
 			// switch.
@@ -1498,6 +1504,7 @@ namespace EasyMit
 
             // The dialog result is written to the table row at the grid's index, and the rebuild
             // below relies on the table and the grid sharing one row order.
+            GridViewToData();
             int nRowIndex = m_dataGridViews[nTab].CurrentRow.Index;
 
             if (ai.ShowDialog() == DialogResult.OK)
