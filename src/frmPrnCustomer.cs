@@ -84,7 +84,8 @@ namespace EasyMit
                 }
                 catch (Exception)
                 {
-                    File.Copy(_strDir + "CRM.mdb", EasyMitData.GetDataFolderPath() + "\\CRM.mdb");
+                    if (!File.Exists(EasyMitData.GetDataFolderPath() + "\\CRM.mdb"))
+                        File.Copy(_strDir + "CRM.mdb", EasyMitData.GetDataFolderPath() + "\\CRM.mdb");
                 }
             }
 
