@@ -123,6 +123,10 @@ namespace EasyMit
         {
             try
             {
+                int lastDigit;
+                if (Int32.TryParse(filename.Substring(filename.Length - 1, 1), out lastDigit) == true
+                    && lastDigit != 3 && lastDigit != 5 && lastDigit != 6 && lastDigit != 7) return false;
+
                 //'CORPUS以下のフォルダを削除する
                 string corpusPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\CORPUS";
                 if (Directory.Exists(corpusPath))
@@ -174,8 +178,7 @@ namespace EasyMit
 
                 // The extracted tree under CORPUS is then read as old-version data and written out
                 // in the current format.
-                loadOldVersion(corpusPath);
-                return true;
+                return loadOldVersion(corpusPath);
             }
             //' 例外処理
             catch

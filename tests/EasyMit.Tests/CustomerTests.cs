@@ -14,6 +14,11 @@ namespace EasyMit.Tests
     {
         private static readonly string CustomerDat = EasyMitData.GetDataFolderPath() + "\\Customer.dat";
 
+        static CustomerTests()
+        {
+            AppBase.EndWithSeparator();
+        }
+
         /// <summary>The table FrmMain keeps (Customer.dat order), holding the given companies.</summary>
         private static DataTable Customers(params string[] companies)
         {
@@ -152,12 +157,21 @@ namespace EasyMit.Tests
             DataTable dt = new frmEnvCustomer().dtCustomer;
             dt.Rows.Add("B-1", "株式会社バックアップ", "", "", "", "", "", "", "", "", "");
             EasyMitData.SaveCsvFromDt(CustomerDat, dt);
+            // 宛名の取引先一覧を開いたあとのデータフォルダ: CRM.mdb もバックアップに入る
+            string crm = EasyMitData.GetDataFolderPath() + "\\CRM.mdb";
+            if (!File.Exists(crm)) File.Copy(AppDomain.CurrentDomain.BaseDirectory + "CRM.mdb", crm);
 
             frm_BackupSelect backup = new frm_BackupSelect();
             MethodInfo toZip = typeof(frm_BackupSelect).GetMethod("toZip", BindingFlags.NonPublic | BindingFlags.Instance);
             MethodInfo fromZip = typeof(frm_BackupSelect).GetMethod("fromZip", BindingFlags.NonPublic | BindingFlags.Instance);
             string zip = Path.Combine(Path.GetTempPath(), "customers-" + Guid.NewGuid().ToString("N") + ".BKEM7");
             Assert.True((bool)toZip.Invoke(backup, new object[] { zip }));
+            // 復元できない番号の付いたファイルは、今のデータを消す前に断る
+            string other = Path.ChangeExtension(zip, ".BKEM4");
+            File.Copy(zip, other);
+            Assert.False((bool)fromZip.Invoke(backup, new object[] { other }));
+            File.Delete(other);
+            Assert.True(File.Exists(docPath));
             File.Delete(docPath);
             File.Delete(CustomerDat);
 
