@@ -9,7 +9,7 @@ using static EasyMit.Tests.Ui;
 
 namespace EasyMit.Tests
 {
-    /// <summary>一覧 (frmListConditions, frmListShousai, FrmSyousai) and 合計請求 (FormGouseiConditiions, FrmListGousei, frmGousei) as FrmMain.2.cs drives them.</summary>
+    /// <summary>一覧 (frmListConditions, frmListShousai, FrmSyousai) and 合計請求 (FormGouseiConditiions, FrmListGousei, frmGousei) as FrmMain.ListAndTotalInvoice.cs drives them.</summary>
     public class ListsTests
     {
         /// <summary>Saves an invoice as the program does (.EM1 by EasyMitData's binary save); lines are {品名, 数量, 単価, 金額}.</summary>
