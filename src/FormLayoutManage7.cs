@@ -761,11 +761,11 @@ namespace EasyMit
 		{
 			Keisan Ksn = new Keisan();
 
+			decimal Claim = new Decimal(0,0,0,false,1) ;
 			decimal SubTotal = new Decimal(0,0,0,false,1) ;
-			decimal TaxRate = new Decimal(0,0,0,false,1) ;
 			decimal Tax = new Decimal(0,0,0,false,1) ;
 			decimal ToTal = new Decimal(0,0,0,false,1) ;
-			Ksn.ChangeTax(DocData, EnvInfo, ref SubTotal, ref TaxRate, ref Tax, ref ToTal); 
+			Ksn.ChangeTax(DocData, EnvInfo, ref Claim, ref SubTotal, ref Tax, ref ToTal); 
 
 			string text = "";
 			string tempTotal = "";	//合計
@@ -865,7 +865,7 @@ namespace EasyMit
 					text += "bank-name,\"" + EnvInfo.AccountName + "\",0xff000000,0\n";	//銀行口座名
 					break;
 			}
-			tempTotal = EasyMitData.NumberFilter( TaxRate.ToString() );
+			tempTotal = EasyMitData.NumberFilter( SubTotal.ToString() );
 			if (EnvInfo.isTaxPrint != true)
 			{
 				tempTotal += "- (消費税別)";

@@ -507,14 +507,14 @@ namespace EasyMit
                         if (startDate <= dateTimeNow && dateTimeNow <= endDate)
                         {
                             Keisan TmpCalc = new Keisan();
-                            decimal tmpTax = 0;
+                            decimal tmpClaim = 0;
                             decimal tmpShohiZei = 0;
                             decimal tmpZeinuki = 0;
                             decimal tmpGoukeiKingaku = 0;
                             // Each total is recalculated from the saved document under the current
                             // environment settings, so it can differ from the amount stored in
                             // history.
-                            TmpCalc.ChangeTax(TmpDocData, EnvInfo, ref tmpTax, ref tmpZeinuki, ref tmpShohiZei, ref tmpGoukeiKingaku);
+                            TmpCalc.ChangeTax(TmpDocData, EnvInfo, ref tmpClaim, ref tmpZeinuki, ref tmpShohiZei, ref tmpGoukeiKingaku);
                             string tmpGoukeiKingakuSt = string.Format("{0:N0}", tmpGoukeiKingaku);
                             convertedGoukei += tmpGoukeiKingaku;
 
