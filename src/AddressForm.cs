@@ -618,6 +618,11 @@ namespace EasyMit
 			BlockInfo.bAddressData = false;
 			BlockInfo.bSenderData = false;
 
+			if ( AtenaData == null )
+			{
+				return;
+			}
+
 			foreach( BaseObj obj in AtenaData.AtenaDataList )
 			{
 				// bSenderData and bAddressData are set for any sender or recipient object, even a
@@ -984,6 +989,11 @@ namespace EasyMit
 
 		private void button_image_Click(object sender, System.EventArgs e)
 		{
+			if ( AtenaData == null )
+			{
+				return;
+			}
+
 			OpenFileDialog dlg = new OpenFileDialog();
 
 			dlg.Filter = EasyMit.Properties.Resources.Image_Filter;
@@ -1068,6 +1078,11 @@ namespace EasyMit
 
 		private void pictureBox1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			if ( AtenaData == null )
+			{
+				return;
+			}
+
 			float w = LabelRect.Width;
 			float h = LabelRect.Height;
 			float Ratio = 1;
@@ -1604,6 +1619,11 @@ namespace EasyMit
 
 		private void SetPrintData(int nIndex)
 		{
+			if ( AtenaData == null )
+			{
+				return;
+			}
+
 			foreach( BaseObj obj in AtenaData.AtenaDataList )
 			{
 				// Cleared first because the branches below append with +=.

@@ -226,8 +226,9 @@ namespace EasyMit
 			if(checkBox_italic.Checked) SelObj.FonyStyle |= FontStyle.Italic;
 			
 			// The size box is editable, so its text can be any typed value, not only the list
-			// entries; int.Parse accepts only integer text.
-			SelObj.FontSizeMax=int.Parse( comboBox_fontsize.Text.ToString()) ;
+			// entries; text that is not an integer keeps the size as it was.
+			int nSizeMax;
+			if(int.TryParse( comboBox_fontsize.Text.ToString(), out nSizeMax)) SelObj.FontSizeMax=nSizeMax;
             
 			// Each group has exactly one checked button, so only one assignment in each group
 			// applies.

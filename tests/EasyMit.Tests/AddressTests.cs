@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -167,15 +168,47 @@ namespace EasyMit.Tests
         }
 
         [Fact]
-        public void AddressDialogKeepsAFontThatIsNotInstalled()
+        public void AddressDialogKeepsAFontThatIsNotInstalledAndASizeThatIsNoNumber()
         {
-            var addr = new AddrObj { FontName = "ＭＳ 明朝" };
+            var addr = new AddrObj { FontName = "ＭＳ 明朝", FontSizeMax = 28 };
             var dlg = new AddressProperty { SelObj = addr };
             dlg.Show();
             Get<CheckBox>(dlg, "checkBox_bold").Checked = true;
+            Get<ComboBox>(dlg, "comboBox_fontsize").Text = "大";
             Click(dlg, "button_OK");
             Assert.Equal("ＭＳ 明朝", addr.FontName);
             Assert.Equal(System.Drawing.FontStyle.Bold, addr.FonyStyle);
+            Assert.Equal(28, addr.FontSizeMax);
+        }
+
+        [Fact]
+        public void AddressDialogWithoutLayoutsSaysSoAndOpensWithItsButtonsOff()
+        {
+            string alf = AppDomain.CurrentDomain.BaseDirectory + "CRM.ALF", alc = EasyMitData.GetEasyMitPath() + "\\CRM.ALC";
+            File.Move(alf, alf + ".bak");
+            if (File.Exists(alc)) File.Move(alc, alc + ".bak");
+            try
+            {
+                File.WriteAllText(alf, "");
+                AddressForm form = null;
+                string text = null;
+                WithDialogs(() => form = OpenAddressForm(1, Customer("株式会社空", "", "", "")), box =>
+                {
+                    if (box is AddressForm) return;
+                    text = MessageText(box);
+                    Answer(box, DialogResult.OK);
+                });
+                Assert.Contains("宛名情報の読み込みに失敗しました。", text);
+                Assert.True(form.Visible);
+                Assert.False(Get<Button>(form, "button_address").Enabled);
+                form.Close();
+            }
+            finally
+            {
+                File.Delete(alf);
+                File.Move(alf + ".bak", alf);
+                if (File.Exists(alc + ".bak")) File.Move(alc + ".bak", alc);
+            }
         }
 
         [Fact]
