@@ -2160,6 +2160,7 @@ namespace EasyMit
 
                 if (obj == null)
                 {
+                    MessageBox.Show(String.Format("{0}ファイルを読み込めません", strFilePath));
                     return ret;
                 }
 

@@ -64,6 +64,11 @@ namespace EasyMit
             }
             string name = row.Cells["ファイル名"].Value.ToString();
             DocData = EasyMitData.ReadDocument(EasyMitData.GetFilePath(EasyMitData.GetFilesFolderPath(), name + ".EM1"));
+            // 読み込めなかったファイル（ReadDocument がメッセージを出す）は開かず、一覧に戻る
+            if (DocData.Detail == null)
+            {
+                return;
+            }
             readFileName = name;
             DialogResult = DialogResult.OK;
             Close();

@@ -107,6 +107,22 @@ namespace EasyMit.Tests
         }
 
         [Fact]
+        public void DamagedDocumentIsReportedAndNotOpened()
+        {
+            string name = "破損" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Directory.CreateDirectory(EasyMitData.GetFilesFolderPath());
+            File.WriteAllText(FilePath(name), "broken");
+            frmFileRead2 read = new frmFileRead2();
+            read.dtHist = NewHistory();
+            read.dtHist.Rows.Add(name);
+            read.Show();
+            Application.DoEvents();
+            Assert.Contains("読み込めません", Assert.Single(Answered(() => Click(read, "btnRead"), DialogResult.OK)));
+            Assert.True(read.Visible);
+            read.Close();
+        }
+
+        [Fact]
         public void EmptyOrIllegalNameIsRefusedAndNothingWritten()
         {
             Directory.CreateDirectory(EasyMitData.GetFilesFolderPath());
