@@ -388,52 +388,53 @@ namespace EasyMit
 
             for (int n = 0; n < CSVMap.Count - 1; n++)
             {
-                // CSV fields 0 to 10 go to staging columns 1, 33 to 37 and 39 to 43, in that
-                // order. For example, field 2 of a line lands in column 34. Only staging columns
-                // that AddCsvData also copies reach the table.
+                // CSV fields 0 to 10 are Customer.dat's code, company, post, address 1 and 2, TEL,
+                // FAX, division, contact, kana and position (TypeOfCustomerInfo3's order). Each
+                // goes to the staging column of its table column, one of those that AddCsvData
+                // copies. For example, field 2 of a line lands in column 36, CompanyPost.
                 for (int ncl = 0; ncl < CRMDataSet.CRM.Columns.Count+1; ncl++)
                 {
-                    if (ncl == 1)
+                    if (ncl == 53)
                     {
                         CSVMapDB[n, ncl] = CSVMap[n + 1][0];
                     }
-                    else if (ncl == 33)
+                    else if (ncl == 34)
                     {
                         CSVMapDB[n, ncl] = CSVMap[n + 1][1];
                     }
-                    else if (ncl == 34)
+                    else if (ncl == 36)
                     {
                         CSVMapDB[n,ncl] = CSVMap[n + 1][2];
                     }
-                    else if (ncl == 35)
+                    else if (ncl == 37)
                     {
                         CSVMapDB[n,ncl] = CSVMap[n + 1][3];
                     }
-                    else if (ncl == 36)
+                    else if (ncl == 38)
                     {
                         CSVMapDB[n, ncl] = CSVMap[n + 1][4];
                     }
-                    else if (ncl == 37)
+                    else if (ncl == 41)
                     {
                         CSVMapDB[n,ncl] = CSVMap[n + 1][5];
                     }
-                    else if (ncl == 39)
+                    else if (ncl == 43)
                     {
                         CSVMapDB[n, ncl] = CSVMap[n + 1][6];
                     }
-                    else if (ncl == 40)
+                    else if (ncl == 39)
                     {
                         CSVMapDB[n, ncl] = CSVMap[n + 1][7];
                     }
-                    else if (ncl == 41)
+                    else if (ncl == 3)
                     {
                         CSVMapDB[n, ncl] = CSVMap[n + 1][8];
                     }
-                    else if (ncl == 42)
+                    else if (ncl == 35)
                     {
                         CSVMapDB[n, ncl] = CSVMap[n + 1][9];
                     }
-                    else if (ncl == 43)
+                    else if (ncl == 40)
                     {
                         CSVMapDB[n,ncl] = CSVMap[n + 1][10];
                     }
