@@ -44,6 +44,6 @@ namespace ExtensibleDialogs
 
   internal delegate IntPtr OfnHookProc(IntPtr hWnd
                                       , ushort msg
-                                      , int wParam
-                                      , int lParam);
+                                      , IntPtr wParam
+                                      , IntPtr lParam);
 }
